@@ -1,0 +1,157 @@
+using System;
+using System.IO;
+using Cyvavio.Cozmo.ExternalInterface;
+namespace Cyvavio {
+	namespace Cozmo {
+		namespace ExternalInterface {
+			/// <summary>
+			/// The layout is the same as ConnectToUiDevice: connectionType byte, then deviceID
+			/// byte. Pack output alone does not tell the two messages apart.
+			/// </summary>
+			public class DisconnectFromUiDevice
+			{
+				public DisconnectFromUiDevice() {
+				}
+				
+				public DisconnectFromUiDevice(
+				UiConnectionType connectionType,
+				byte deviceID
+				) {
+				this.connectionType = connectionType;
+				this.deviceID = deviceID;
+				}
+				
+				public DisconnectFromUiDevice(System.IO.Stream stream)
+				{
+				Unpack(stream);
+				}
+				
+				public DisconnectFromUiDevice(System.IO.BinaryReader reader)
+				{
+				Unpack(reader);
+				}
+				
+				public UiConnectionType connectionType {
+					get { return _connectionType; }
+					set { _connectionType = value; }
+				}
+				
+				UiConnectionType  _connectionType;
+				public byte deviceID {
+					get { return _deviceID; }
+					set { _deviceID = value; }
+				}
+				
+				byte  _deviceID;
+				public DisconnectFromUiDevice Initialize(
+				UiConnectionType connectionType,
+				byte deviceID
+				)
+				{
+				this.connectionType = connectionType;
+				this.deviceID = deviceID;
+				return this;
+				}
+				
+				public void Unpack(System.IO.Stream stream)
+				{
+				System.IO.BinaryReader reader = new System.IO.BinaryReader(stream);
+				Unpack(reader);
+				}
+				
+				/// <summary>
+				/// The read order must match Pack: connection type first, then device id. A stream
+				/// holding fewer than two bytes makes ReadByte throw EndOfStreamException.
+				/// </summary>
+				public void Unpack(System.IO.BinaryReader reader)
+				{
+				_connectionType = (UiConnectionType)reader.ReadByte();
+				_deviceID = reader.ReadByte();
+				}
+				
+				public void Pack(System.IO.Stream stream)
+				{
+				System.IO.BinaryWriter writer = new System.IO.BinaryWriter(stream);
+				Pack(writer);
+				}
+				
+				public void Pack(System.IO.BinaryWriter writer)
+				{
+				// The connection type is written as a single byte, and Unpack casts it back from
+				// that one byte.
+				writer.Write((byte)_connectionType);
+				writer.Write(_deviceID);
+				}
+				
+				/// <summary>
+				/// This is always 2: one byte for the connection type and one for the device id.
+				/// </summary>
+				public int Size {
+					get {
+						return 2;
+					}
+				}
+				
+				public static bool ArrayEquals<T>(System.Collections.Generic.IList<T> a1, System.Collections.Generic.IList<T> a2)
+				{
+				    if (object.ReferenceEquals(a1, a2)) {
+				        return true;
+				    }
+				
+				    if (object.ReferenceEquals(a1, null) || object.ReferenceEquals(a2, null)) {
+				        return false;
+				    }
+				
+				    if (a1.Count != a2.Count) {
+				        return false;
+				    }
+				
+				    for (int i = 0; i < a1.Count; i++) {
+				        if (!a1[i].Equals(a2[i])) {
+				            return false;
+				        }
+				    }
+				
+				    return true;
+				}
+				
+				public static bool operator ==(DisconnectFromUiDevice a, DisconnectFromUiDevice b)
+				{
+				    if (object.ReferenceEquals(a, null)) {
+				    	return object.ReferenceEquals(b, null);
+				    }
+				    return a.Equals(b);
+				}
+				
+				public static bool operator !=(DisconnectFromUiDevice a, DisconnectFromUiDevice b)
+				{
+				    return !(a==b);
+				}
+
+				public override bool Equals(object obj)
+				{
+				    return Equals(obj as DisconnectFromUiDevice);
+				}
+				
+				public bool Equals(DisconnectFromUiDevice p)
+				{
+				    if (object.ReferenceEquals(p, null)) {
+				    	return false;
+				    }
+				    // Both fields are compared, and the hash below covers the same two, keeping
+				    // equal objects on equal hashes.
+				    return (_connectionType.Equals(p._connectionType) && _deviceID.Equals(p._deviceID));
+				}
+				
+				public override int GetHashCode()
+				{
+				    int hash = 17;
+				    hash = hash * 23 + _connectionType.GetHashCode();
+				    hash = hash * 23 + _deviceID.GetHashCode();
+				    return hash;
+				}
+				
+			} // end class DisconnectFromUiDevice
+	} // end namespace ExternalInterface
+} // end namespace Cozmo
+} // end namespace Cyvavio
