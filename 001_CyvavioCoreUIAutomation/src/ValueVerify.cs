@@ -62,8 +62,8 @@ namespace Cyvavio.Core.UI.Automation
           }
           verify._Obj = obj;
           // A stack built from the list pops the last item first, so values play in reverse, e.g.
-          // [0.1, 0.5, 0.9] plays 0.9, 0.5, 0.1.
-          verify._Values = new Stack<float>(values);
+          // [0.1, 0.5, 0.9] would play 0.9, 0.5, 0.1; so the list is reversed first.
+          verify._Values = new Stack<float>(Enumerable.Reverse(values));
           ExecuteEvents.Execute(obj.gameObject, 
             new PointerEventData(EventSystem.current), ExecuteEvents.pointerEnterHandler);
           

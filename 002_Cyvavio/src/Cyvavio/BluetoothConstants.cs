@@ -1,6 +1,4 @@
 using System.Net.Sockets;
-using Cyvavio.Cozmo.Audio.GameEvent;
-using Cyvavio.Cozmo.Audio.GameState;
 using G2U = Cyvavio.Cozmo.ExternalInterface;
 using U2G = Cyvavio.Cozmo.ExternalInterface;
 

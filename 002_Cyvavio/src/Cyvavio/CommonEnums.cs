@@ -1,7 +1,5 @@
 using System;
 using System.Net.Sockets;
-using Cyvavio.Cozmo.Audio.GameEvent;
-using Cyvavio.Cozmo.Audio.GameState;
 using G2U = Cyvavio.Cozmo.ExternalInterface;
 using U2G = Cyvavio.Cozmo.ExternalInterface;
 
@@ -243,6 +241,8 @@ public enum UnexpectedMovementType : byte {
     Singing_WaterMusic = 80,
     Singing_WildAboutHarry = 81,
     Singing_YellowRose = 82,
+    FireTruckAlarm = 84,
+    CozmoPerforms = 85,
     Count = 83,
 };
 public enum UnlockableState : int {

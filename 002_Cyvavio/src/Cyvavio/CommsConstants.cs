@@ -1,7 +1,5 @@
 using System;
 using System.Net.Sockets;
-using Cyvavio.Cozmo.Audio.GameEvent;
-using Cyvavio.Cozmo.Audio.GameState;
 using G2U = Cyvavio.Cozmo.ExternalInterface;
 using U2G = Cyvavio.Cozmo.ExternalInterface;
 

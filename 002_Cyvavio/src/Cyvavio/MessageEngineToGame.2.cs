@@ -1,8 +1,6 @@
 using System; 
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
-using DebugConsoleData;
-using Mara;
 
 namespace Cyvavio {
 	namespace Cozmo {

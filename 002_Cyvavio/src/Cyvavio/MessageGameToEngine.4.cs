@@ -1,6 +1,4 @@
 using System;
-using CLAD;
-using CLAD.Internal;
 namespace Cyvavio {
   namespace Cozmo {
     namespace ExternalInterface {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Cyvavio.Cozmo.ExternalInterface;
 namespace Cyvavio  {
 namespace Cozmo  {
 namespace VizInterface  {

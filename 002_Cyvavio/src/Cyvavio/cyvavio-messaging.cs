@@ -1263,16 +1263,16 @@ namespace Cyvavio { namespace Cozmo {
     /// </summary>
     public class ActivateSparkedMusic {
       private Cyvavio.Cozmo.UnlockId _behaviorSpark;
-      private Cyvavio.Cozmo.Audio.GameState.Music _musicSate;
-      private Cyvavio.Cozmo.Audio.SwitchState.Sparked _sparkedMusicState;
+      private Cyvavio.AudioMetaData.GameState.Music _musicSate;
+      private Cyvavio.AudioMetaData.SwitchState.Sparked _sparkedMusicState;
     
       public ActivateSparkedMusic() {
       }
     
       public ActivateSparkedMusic(
         Cyvavio.Cozmo.UnlockId behaviorSpark,
-        Cyvavio.Cozmo.Audio.GameState.Music musicSate,
-        Cyvavio.Cozmo.Audio.SwitchState.Sparked sparkedMusicState)
+        Cyvavio.AudioMetaData.GameState.Music musicSate,
+        Cyvavio.AudioMetaData.SwitchState.Sparked sparkedMusicState)
       {
         this.behaviorSpark = behaviorSpark;
         this.musicSate = musicSate;
@@ -1293,13 +1293,13 @@ namespace Cyvavio { namespace Cozmo {
         set { _behaviorSpark = value; }
       }
     
-      public Cyvavio.Cozmo.Audio.GameState.Music musicSate
+      public Cyvavio.AudioMetaData.GameState.Music musicSate
       {
         get { return _musicSate; }
         set { _musicSate = value; }
       }
     
-      public Cyvavio.Cozmo.Audio.SwitchState.Sparked sparkedMusicState
+      public Cyvavio.AudioMetaData.SwitchState.Sparked sparkedMusicState
       {
         get { return _sparkedMusicState; }
         set { _sparkedMusicState = value; }
@@ -1307,8 +1307,8 @@ namespace Cyvavio { namespace Cozmo {
     
       public ActivateSparkedMusic Initialize(
         Cyvavio.Cozmo.UnlockId behaviorSpark,
-        Cyvavio.Cozmo.Audio.GameState.Music musicSate,
-        Cyvavio.Cozmo.Audio.SwitchState.Sparked sparkedMusicState)
+        Cyvavio.AudioMetaData.GameState.Music musicSate,
+        Cyvavio.AudioMetaData.SwitchState.Sparked sparkedMusicState)
       {
         this.behaviorSpark = behaviorSpark;
         this.musicSate = musicSate;
@@ -1325,8 +1325,8 @@ namespace Cyvavio { namespace Cozmo {
       {
         _behaviorSpark = (Cyvavio.Cozmo.UnlockId)reader.ReadInt32();
         // The field and property are spelled musicSate. Renaming them would change the public API.
-        _musicSate = (Cyvavio.Cozmo.Audio.GameState.Music)reader.ReadUInt32();
-        _sparkedMusicState = (Cyvavio.Cozmo.Audio.SwitchState.Sparked)reader.ReadUInt32();
+        _musicSate = (Cyvavio.AudioMetaData.GameState.Music)reader.ReadUInt32();
+        _sparkedMusicState = (Cyvavio.AudioMetaData.SwitchState.Sparked)reader.ReadUInt32();
       }
     
       public void Pack(System.IO.Stream stream) {

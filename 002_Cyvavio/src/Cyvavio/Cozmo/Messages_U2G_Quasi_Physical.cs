@@ -1,11 +1,7 @@
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
 using Cyvavio.Cozmo.Audio;
-using Cyvavio.Cozmo.Audio.GameEvent;
-using Cyvavio.Cozmo.Audio.GameState;
 using Cyvavio.Vision;
-using Cyvavio.Cozmo.Audio.GameTransition;
-using Cyvavio.Cozmo.Audio.Parameter;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -13,10 +13,10 @@ namespace Cyvavio.Cozmo.ExternalInterface
   {
     // Members
     private UnlockId _behaviorSpark;
-    private Cyvavio.Cozmo.Audio.GameState.Music _musicSate;
+    private Cyvavio.AudioMetaData.GameState.Music _musicSate;
 
     public DeactivateSparkedMusic() {}
-    public DeactivateSparkedMusic(UnlockId behaviorSpark, Cyvavio.Cozmo.Audio.GameState.Music musicSate)
+    public DeactivateSparkedMusic(UnlockId behaviorSpark, Cyvavio.AudioMetaData.GameState.Music musicSate)
     {
       this.behaviorSpark = behaviorSpark;
       this.musicSate = musicSate;
@@ -42,13 +42,13 @@ namespace Cyvavio.Cozmo.ExternalInterface
       set { _behaviorSpark = value; }
     }
 
-    public Cyvavio.Cozmo.Audio.GameState.Music musicSate
+    public Cyvavio.AudioMetaData.GameState.Music musicSate
     {
       get { return _musicSate; }
       set { _musicSate = value; }
     }
 
-    public DeactivateSparkedMusic Initialize(UnlockId behaviorSpark, Cyvavio.Cozmo.Audio.GameState.Music musicSate)
+    public DeactivateSparkedMusic Initialize(UnlockId behaviorSpark, Cyvavio.AudioMetaData.GameState.Music musicSate)
     {
       this.behaviorSpark = behaviorSpark;
       this.musicSate = musicSate;
@@ -69,7 +69,7 @@ namespace Cyvavio.Cozmo.ExternalInterface
       // Field order and widths must match Pack exactly. Casting to the enums does no range check,
       // so values with no named member pass through unchanged.
       _behaviorSpark = (UnlockId)reader.ReadInt32();
-      _musicSate = (Cyvavio.Cozmo.Audio.GameState.Music)reader.ReadUInt32();
+      _musicSate = (Cyvavio.AudioMetaData.GameState.Music)reader.ReadUInt32();
     }
 
     public void Pack(Stream stream)

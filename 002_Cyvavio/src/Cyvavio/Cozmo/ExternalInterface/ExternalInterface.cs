@@ -387,13 +387,13 @@ namespace Cyvavio.Cozmo.ExternalInterface {
     private string _category;
     private double _minValue;
     private double _maxValue;
-    private Cyvavio.Cozmo.ExternalInterface.ConsoleVarUnion _varValue;
+    private Cyvavio.Cozmo.ConsoleVarUnion _varValue;
 
     public DebugConsoleVar() {
-      varValue = new Cyvavio.Cozmo.ExternalInterface.ConsoleVarUnion();
+      varValue = new Cyvavio.Cozmo.ConsoleVarUnion();
     }
 
-    public DebugConsoleVar(string varName, string category, double minValue, double maxValue, Cyvavio.Cozmo.ExternalInterface.ConsoleVarUnion varValue) {
+    public DebugConsoleVar(string varName, string category, double minValue, double maxValue, Cyvavio.Cozmo.ConsoleVarUnion varValue) {
       this.varName = varName;
       this.category = category;
       this.minValue = minValue;
@@ -454,7 +454,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       }
     }
 
-    public Cyvavio.Cozmo.ExternalInterface.ConsoleVarUnion varValue {
+    public Cyvavio.Cozmo.ConsoleVarUnion varValue {
       get {
         return _varValue;
       }
@@ -466,7 +466,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       }
     }
 
-    public DebugConsoleVar Initialize(string varName, string category, double minValue, double maxValue, Cyvavio.Cozmo.ExternalInterface.ConsoleVarUnion varValue) {
+    public DebugConsoleVar Initialize(string varName, string category, double minValue, double maxValue, Cyvavio.Cozmo.ConsoleVarUnion varValue) {
       this.varName = varName;
       this.category = category;
       this.minValue = minValue;
@@ -503,7 +503,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       // Swapping the order would exchange the two values silently.
       _minValue = reader.ReadDouble();
       _maxValue = reader.ReadDouble();
-      _varValue = new Cyvavio.Cozmo.ExternalInterface.ConsoleVarUnion(reader);
+      _varValue = new Cyvavio.Cozmo.ConsoleVarUnion(reader);
     }
 
 

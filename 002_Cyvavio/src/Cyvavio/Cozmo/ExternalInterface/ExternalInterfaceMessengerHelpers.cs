@@ -1364,7 +1364,7 @@ namespace Cyvavio.Cozmo.ExternalInterface
         Int32 p1,
         Int32 p2,
         Int32 p3,
-        Cyvavio.Cozmo.ExternalInterface.TestMode mode)
+        Cyvavio.Cozmo.TestMode mode)
     {
       this.p1 = p1;
       this.p2 = p2;
@@ -1427,7 +1427,7 @@ namespace Cyvavio.Cozmo.ExternalInterface
     /// <summary>
     /// Gets or sets the mode property.
     /// </summary>
-    public Cyvavio.Cozmo.ExternalInterface.TestMode mode
+    public Cyvavio.Cozmo.TestMode mode
     {
       get { return _mode; }
       set
@@ -1443,7 +1443,7 @@ namespace Cyvavio.Cozmo.ExternalInterface
         Int32 p1,
         Int32 p2,
         Int32 p3,
-        Cyvavio.Cozmo.ExternalInterface.TestMode mode)
+        Cyvavio.Cozmo.TestMode mode)
     {
       this.p1 = p1;
       this.p2 = p2;
@@ -1472,7 +1472,7 @@ namespace Cyvavio.Cozmo.ExternalInterface
       _p2 = reader.ReadInt32();
       _p3 = reader.ReadInt32();
       // Mode is read last and as a single byte, matching the order and width Pack uses.
-      _mode = (Cyvavio.Cozmo.ExternalInterface.TestMode)reader.ReadByte();
+      _mode = (Cyvavio.Cozmo.TestMode)reader.ReadByte();
     }
 
     /// <summary>

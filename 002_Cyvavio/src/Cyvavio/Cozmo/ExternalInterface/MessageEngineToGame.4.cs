@@ -62,36 +62,36 @@ namespace Cyvavio.Cozmo.ExternalInterface
       else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectAvailable)) {
         _tag = Tag.ObjectAvailable;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectConnectionState)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.ObjectConnectionState)) {
         _tag = Tag.ObjectConnectionState;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectConnectionStateToRobot)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.ObjectConnectionStateToRobot)) {
         _tag = Tag.ObjectConnectionStateToRobot;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectMoved)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.ObjectMoved)) {
         _tag = Tag.ObjectMoved;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectStoppedMoving)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.ObjectStoppedMoving)) {
         _tag = Tag.ObjectStoppedMoving;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectUpAxisChanged)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.ObjectUpAxisChanged)) {
         _tag = Tag.ObjectUpAxisChanged;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectTappedFiltered)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.ObjectTappedFiltered)) {
         // ObjectTappedFiltered and ObjectTapped are separate types with separate tags. The
         // matching is exact, so neither branch ever catches the other's payload.
         _tag = Tag.ObjectTappedFiltered;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectTapped)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.ObjectTapped)) {
         _tag = Tag.ObjectTapped;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectPowerLevel)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.ObjectPowerLevel)) {
         _tag = Tag.ObjectPowerLevel;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ObjectAccel)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.ObjectAccel)) {
         _tag = Tag.ObjectAccel;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.FactoryTestResultEntry)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.FactoryTestResultEntry)) {
         _tag = Tag.FactoryTestResultEntry;
       }
       else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.ImageChunk)) {
@@ -115,10 +115,10 @@ namespace Cyvavio.Cozmo.ExternalInterface
       else if (typeof(T) == typeof(Cyvavio.Vision.RobotRenamedEnrolledFace)) {
         _tag = Tag.RobotRenamedEnrolledFace;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.MotorCalibration)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.MotorCalibration)) {
         _tag = Tag.MotorCalibration;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.MotorAutoEnabled)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.MotorAutoEnabled)) {
         _tag = Tag.MotorAutoEnabled;
       }
       else if (typeof(T) == typeof(Cyvavio.Util.CyvavioLab.ActivateExperimentRequest)) {
@@ -127,10 +127,10 @@ namespace Cyvavio.Cozmo.ExternalInterface
       else if (typeof(T) == typeof(Cyvavio.Util.CyvavioLab.ActivateExperimentResponse)) {
         _tag = Tag.ActivateExperimentResponse;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.CliffEvent)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.CliffEvent)) {
         _tag = Tag.CliffEvent;
       }
-      else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.PotentialCliff)) {
+      else if (typeof(T) == typeof(Cyvavio.Cozmo.PotentialCliff)) {
         _tag = Tag.PotentialCliff;
       }
       else if (typeof(T) == typeof(Cyvavio.Cozmo.ExternalInterface.CarryStateUpdate)) {

@@ -84,52 +84,52 @@ public partial class MessageEngineToGame{
       }
       case Tag.ObjectConnectionState:
       {
-        ObjectConnectionState = new Cyvavio.Cozmo.ExternalInterface.ObjectConnectionState(reader);
+        ObjectConnectionState = new Cyvavio.Cozmo.ObjectConnectionState(reader);
         break;
       }
       case Tag.ObjectConnectionStateToRobot:
       {
-        ObjectConnectionStateToRobot = new Cyvavio.Cozmo.ExternalInterface.ObjectConnectionStateToRobot(reader);
+        ObjectConnectionStateToRobot = new Cyvavio.Cozmo.ObjectConnectionStateToRobot(reader);
         break;
       }
       case Tag.ObjectMoved:
       {
-        ObjectMoved = new Cyvavio.Cozmo.ExternalInterface.ObjectMoved(reader);
+        ObjectMoved = new Cyvavio.Cozmo.ObjectMoved(reader);
         break;
       }
       case Tag.ObjectStoppedMoving:
       {
-        ObjectStoppedMoving = new Cyvavio.Cozmo.ExternalInterface.ObjectStoppedMoving(reader);
+        ObjectStoppedMoving = new Cyvavio.Cozmo.ObjectStoppedMoving(reader);
         break;
       }
       case Tag.ObjectUpAxisChanged:
       {
-        ObjectUpAxisChanged = new Cyvavio.Cozmo.ExternalInterface.ObjectUpAxisChanged(reader);
+        ObjectUpAxisChanged = new Cyvavio.Cozmo.ObjectUpAxisChanged(reader);
         break;
       }
       case Tag.ObjectTappedFiltered:
       {
-        ObjectTappedFiltered = new Cyvavio.Cozmo.ExternalInterface.ObjectTappedFiltered(reader);
+        ObjectTappedFiltered = new Cyvavio.Cozmo.ObjectTappedFiltered(reader);
         break;
       }
       case Tag.ObjectTapped:
       {
-        ObjectTapped = new Cyvavio.Cozmo.ExternalInterface.ObjectTapped(reader);
+        ObjectTapped = new Cyvavio.Cozmo.ObjectTapped(reader);
         break;
       }
       case Tag.ObjectPowerLevel:
       {
-        ObjectPowerLevel = new Cyvavio.Cozmo.ExternalInterface.ObjectPowerLevel(reader);
+        ObjectPowerLevel = new Cyvavio.Cozmo.ObjectPowerLevel(reader);
         break;
       }
       case Tag.ObjectAccel:
       {
-        ObjectAccel = new Cyvavio.Cozmo.ExternalInterface.ObjectAccel(reader);
+        ObjectAccel = new Cyvavio.Cozmo.ObjectAccel(reader);
         break;
       }
       case Tag.FactoryTestResultEntry:
       {
-        FactoryTestResultEntry = new Cyvavio.Cozmo.ExternalInterface.FactoryTestResultEntry(reader);
+        FactoryTestResultEntry = new Cyvavio.Cozmo.FactoryTestResultEntry(reader);
         break;
       }
       case Tag.ImageChunk:
@@ -172,12 +172,12 @@ public partial class MessageEngineToGame{
       }
       case Tag.MotorCalibration:
       {
-        MotorCalibration = new Cyvavio.Cozmo.ExternalInterface.MotorCalibration(reader);
+        MotorCalibration = new Cyvavio.Cozmo.MotorCalibration(reader);
         break;
       }
       case Tag.MotorAutoEnabled:
       {
-        MotorAutoEnabled = new Cyvavio.Cozmo.ExternalInterface.MotorAutoEnabled(reader);
+        MotorAutoEnabled = new Cyvavio.Cozmo.MotorAutoEnabled(reader);
         break;
       }
       case Tag.ActivateExperimentRequest:
@@ -194,12 +194,12 @@ public partial class MessageEngineToGame{
       }
       case Tag.CliffEvent:
       {
-        CliffEvent = new Cyvavio.Cozmo.ExternalInterface.CliffEvent(reader);
+        CliffEvent = new Cyvavio.Cozmo.CliffEvent(reader);
         break;
       }
       case Tag.PotentialCliff:
       {
-        PotentialCliff = new Cyvavio.Cozmo.ExternalInterface.PotentialCliff(reader);
+        PotentialCliff = new Cyvavio.Cozmo.PotentialCliff(reader);
         break;
       }
       case Tag.CarryStateUpdate:

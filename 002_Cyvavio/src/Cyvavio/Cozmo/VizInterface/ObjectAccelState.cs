@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.VizInterface;
 using Cyvavio.Cozmo.ExternalInterface;
-using Cyvavio.Cozmo.CalibrationInterface;
 namespace Cyvavio.Cozmo.VizInterface {
 /// <summary>
 /// Acceleration of one object: a 4-byte objectID followed by a nested ActiveAccel record.

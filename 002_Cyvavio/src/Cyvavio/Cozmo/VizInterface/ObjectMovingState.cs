@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.VizInterface;
 using Cyvavio.Cozmo.ExternalInterface;
-using Cyvavio.Cozmo.CalibrationInterface;
 namespace Cyvavio.Cozmo.VizInterface {
 /// <summary>
 /// Moving status of one active object, as a fixed 5-byte record: 4-byte activeID, then a 1-byte

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.VizInterface;
 using Cyvavio.Cozmo.ExternalInterface;
-using Cyvavio.Cozmo.CalibrationInterface;
 namespace Cyvavio.Cozmo.VizInterface {
 /// <summary>
 /// Which side of one active object faces up, as a fixed 5-byte record: 4-byte activeID, then a

@@ -1,5 +1,5 @@
 using System;
-namespace Cyvavio.Cozmo.Audio.GameEvent
+namespace Cyvavio.AudioMetaData.GameEvent
 {
     /// <summary>
     /// Each member carries a fixed 32-bit id that the audio engine looks up, so change a value only

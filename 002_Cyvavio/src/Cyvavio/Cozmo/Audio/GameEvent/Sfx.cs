@@ -1,5 +1,5 @@
 using System;
-namespace Cyvavio.Cozmo.Audio.GameEvent
+namespace Cyvavio.AudioMetaData.GameEvent
 {
     /// <summary>
     /// Ids for app-side effects, separate from the robot enums. Invalid = 0 is the default value.
@@ -37,6 +37,10 @@ namespace Cyvavio.Cozmo.Audio.GameEvent
         Gp_St_Tap_Red = 600994811u,
         Gp_St_Win = 2704467806u,
         Invalid = 0u,
+        Nurture_Meter_Down = 3230535882u,
+        Nurture_Meter_Down_Connected = 2210253730u,
+        Nurture_Meter_Up = 1865902409u,
+        Nurture_Meter_Up_Disconnected = 3142067853u,
         Onboarding_Test_Tone = 1823946677u,
         /// <summary>
         /// Placeholder here is 3278074531, which is not the same as Robot_Vo.Placeholder.

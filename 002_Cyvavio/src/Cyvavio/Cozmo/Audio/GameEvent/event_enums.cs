@@ -1,4 +1,4 @@
-namespace Cyvavio.Cozmo.Audio.GameEvent
+namespace Cyvavio.AudioMetaData.GameEvent
 {
 	/// <summary>
 	/// Each member's value is an opaque event identifier passed to the sound engine, not a bit

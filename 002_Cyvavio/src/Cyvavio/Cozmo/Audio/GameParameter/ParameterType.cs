@@ -1,5 +1,5 @@
 using System;
-namespace Cyvavio.Cozmo.Audio.GameParameter
+namespace Cyvavio.AudioMetaData.GameParameter
 {
     /// <summary>
     /// Ids of the audio engine's game parameters. Mood and Relationship hold the same values as the

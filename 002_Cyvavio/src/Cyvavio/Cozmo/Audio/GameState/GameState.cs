@@ -1,5 +1,5 @@
 using System;
-namespace Cyvavio.Cozmo.Audio.GameState
+namespace Cyvavio.AudioMetaData.GameState
 {
     /// <summary>
     /// State groups. Mood (3128647864) and Music (3991942870) share their values with

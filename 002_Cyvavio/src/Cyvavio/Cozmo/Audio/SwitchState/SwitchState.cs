@@ -1,5 +1,5 @@
 using System;
-namespace Cyvavio.Cozmo.Audio.SwitchState
+namespace Cyvavio.AudioMetaData.SwitchState
 {
     /// <summary>
     /// Switch groups. Mood and Relationship match the ParameterType values of the same name.

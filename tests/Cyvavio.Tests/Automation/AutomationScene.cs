@@ -1,0 +1,60 @@
+using System.Collections.Generic;
+using Cyvavio.Core.UI.Automation;
+using Cyvavio.Start;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace Cyvavio.Tests.Automation {
+  // The start objects plus a tagged Button, a tagged Slider and a Text, as a scene would hold them.
+  public class AutomationScene {
+    public Button Button;
+    public Slider Slider;
+    public Text Label;
+    public int Clicks;
+    public readonly List<float> SliderValues = new List<float>();
+
+    public static AutomationScene Build() {
+      Boot.CreateStartObjects();
+      var scene = new AutomationScene();
+      var buttonGo = new GameObject("PlayButton");
+      scene.Button = buttonGo.AddComponent<Button>();
+      var buttonId = buttonGo.AddComponent<AutomationIdComponent>();
+      buttonId.Id = "PlayButton";
+      buttonId.InteractableObj = scene.Button;
+      var sliderGo = new GameObject("Volume");
+      scene.Slider = sliderGo.AddComponent<Slider>();
+      scene.Slider.value = 0.5f;
+      var sliderId = sliderGo.AddComponent<AutomationValueComponent>();
+      sliderId.Id = "Volume";
+      sliderId.ValueBasedObj = scene.Slider;
+      scene.Label = new GameObject("Label").AddComponent<Text>();
+      scene.Label.text = "Ready";
+      scene.Button.onClick.AddListener(() => { scene.Clicks++; scene.Label.text = "Clicked"; });
+      scene.Slider.onValueChanged.AddListener(v => scene.SliderValues.Add(v));
+      return scene;
+    }
+
+    // A user session: click, drag 0.5 -> 0.3 -> 0.9, a screen check, then a text check on the label.
+    public void RecordSession(string path) {
+      var automation = Cyvavio.Core.UI.Automation.Automation.Instance;
+      automation.RecordFile(path);
+      UnityHost.RunFrames(10);
+      TestHost.Press(Button.gameObject);
+      UnityHost.RunFrames(6);
+      TestHost.Release(Button.gameObject);
+      UnityHost.RunFrames(10);
+      TestHost.Press(Slider.gameObject);
+      UnityHost.Frame();
+      Slider.value = 0.3f;
+      UnityHost.Frame();
+      Slider.value = 0.9f;
+      UnityHost.Frame();
+      TestHost.Release(Slider.gameObject);
+      UnityHost.RunFrames(10);
+      automation.RecordScreen();
+      UnityHost.RunFrames(120);
+      automation.RecordVerifyObject(Label, automation.SupportedObjectTypes()[0]);
+      automation.Stop();
+    }
+  }
+}
