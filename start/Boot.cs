@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.Threading;
 using Cyvavio.Core.UI.Automation;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -10,12 +12,21 @@ namespace Cyvavio.Start {
     public static void CreateStartObjects() {
       new GameObject("EventSystem").AddComponent<EventSystem>();
       new GameObject("Automation").AddComponent<Automation>();
-      // The app's own start objects are added here by later issues.
+      Object.Instantiate((GameObject)ViewLoader.Load("Views/UIManager.json", typeof(GameObject)));
+      new GameObject("RobotEngineManager").AddComponent<RobotEngineManager>();
     }
 
-    // Runs frames until Application.Quit or maxFrames; after Quit, lets waiting coroutines (screenshots) finish.
+    // Runs frames in real time until Application.Quit or maxFrames; after Quit, lets waiting coroutines
+    // (screenshots) finish.
     public static bool Run(int maxFrames) {
-      bool quit = UnityHost.RunUntil(() => UnityHost.QuitRequested, maxFrames);
+      Stopwatch clock = Stopwatch.StartNew();
+      bool quit = UnityHost.RunUntil(() => {
+        int ahead = (int)(Time.time * 1000 - clock.ElapsedMilliseconds);
+        if (ahead > 0) {
+          Thread.Sleep(ahead);
+        }
+        return UnityHost.QuitRequested;
+      }, maxFrames);
       if (quit) {
         UnityHost.RunUntil(() => UnityHost.PendingCoroutines == 0, kQuitGraceFrames);
       }

@@ -36,8 +36,8 @@ namespace UnityEngine {
       }
     }
 
-    // Unity's Assets/StreamingAssets; by default the Assets folder copied beside the program.
-    public static string StreamingAssetsPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "Assets", "StreamingAssets");
+    // Unity's Assets/StreamingAssets; by default the app's Assets folder copied beside the program.
+    public static string StreamingAssetsPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "Assets");
 
     public static int PendingCoroutines { get { return _Coroutines.Count; } }
 

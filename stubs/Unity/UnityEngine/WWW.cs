@@ -12,6 +12,10 @@ namespace UnityEngine {
     private string _Error;
     private Dictionary<string, string> _ResponseHeaders = new Dictionary<string, string>();
 
+    // Setting: URL prefix -> replacement, so a web service can be pointed at its loopback stand-in.
+    // Filled from the environment variable CYVAVIO_URL_MAP ("from=to;from=to").
+    public static readonly Dictionary<string, string> UrlMap = ReadUrlMap(Environment.GetEnvironmentVariable("CYVAVIO_URL_MAP"));
+
     public string url { get; private set; }
 
     public WWW(string url) : this(url, null, null) {
@@ -22,7 +26,7 @@ namespace UnityEngine {
 
     public WWW(string url, byte[] postData, Dictionary<string, string> headers) {
       this.url = url;
-      HttpRequestMessage request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, url);
+      HttpRequestMessage request = new HttpRequestMessage(postData == null ? HttpMethod.Get : HttpMethod.Post, MapUrl(url));
       HttpContent content = postData == null ? null : new ByteArrayContent(postData);
       if (headers != null) {
         foreach (KeyValuePair<string, string> h in headers) {
@@ -34,6 +38,24 @@ namespace UnityEngine {
       }
       request.Content = content;
       _Task = Send(request);
+    }
+
+    private static Dictionary<string, string> ReadUrlMap(string setting) {
+      Dictionary<string, string> map = new Dictionary<string, string>();
+      foreach (string pair in (setting ?? "").Split(';', StringSplitOptions.RemoveEmptyEntries)) {
+        string[] parts = pair.Split('=', 2);
+        map[parts[0]] = parts.Length > 1 ? parts[1] : parts[0];
+      }
+      return map;
+    }
+
+    private static string MapUrl(string url) {
+      foreach (KeyValuePair<string, string> m in UrlMap) {
+        if (url.StartsWith(m.Key, StringComparison.OrdinalIgnoreCase)) {
+          return m.Value + url.Substring(m.Key.Length);
+        }
+      }
+      return url;
     }
 
     private async Task Send(HttpRequestMessage request) {

@@ -1,0 +1,7 @@
+namespace Cozmo.UI {
+  /// <summary>
+  /// A modal that shows a short notice.
+  /// </summary>
+  public class AlertModal : BaseModal {
+  }
+}

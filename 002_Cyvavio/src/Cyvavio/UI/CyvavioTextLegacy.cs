@@ -1,0 +1,7 @@
+namespace Cyvavio.UI {
+  /// <summary>
+  /// The app's older text widget; a plain UI text.
+  /// </summary>
+  public class CyvavioTextLegacy : UnityEngine.UI.Text {
+  }
+}

@@ -1,0 +1,273 @@
+// Stand-in for the robot's engine and the robot: unpacks each MessageGameToEngine from the app and
+// answers what the app waits for, computed from the message, packed as MessageEngineToGame.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Threading.Tasks;
+using Cyvavio.AudioEngine.Multiplexer;
+using Cyvavio.Cozmo;
+using Cyvavio.Cozmo.ExternalInterface;
+
+namespace EngineStandIn {
+  /// <summary>
+  /// One robot and three cubes (connected at start) behind a loopback UDP port. Queued actions
+  /// complete after a short delay, sounds posted with a callback id get their completion, cube
+  /// selections connect or disconnect the cube, and robot state goes out periodically.
+  /// </summary>
+  public class Engine : IDisposable {
+    private const uint kDeviceID = 1;
+    private const int kActionDelayMs = 100;
+    private const int kBehaviorRunMs = 300;
+    private const int kStatePeriodMs = 200;
+    private const int kAvailableEveryStates = 5;
+    private const float kBatteryVoltage = 4.6f;
+    private const string kBuildVersion = "engine-stand-in";
+    private static readonly ObjectType[] kCubeTypes = { ObjectType.Block_LIGHTCUBE1, ObjectType.Block_LIGHTCUBE2, ObjectType.Block_LIGHTCUBE3 };
+
+    private UdpClient _Socket;
+    private IPEndPoint _App;
+    private Timer _StateTimer;
+    private object _Lock = new object();
+    private HashSet<uint> _PendingActions = new HashSet<uint>();
+    private HashSet<MessageGameToEngine.Tag> _Received = new HashSet<MessageGameToEngine.Tag>();
+    private List<MessageGameToEngine> _Messages = new List<MessageGameToEngine>();
+    private bool[] _CubeConnected = { true, true, true };
+    private bool _SendAvailable;
+    private int _StateCount;
+    private BehaviorID _Behavior = BehaviorID.Wait;
+    private bool _Disposed;
+
+    public Engine(int port) {
+      _Socket = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
+      EndPoint = (IPEndPoint)_Socket.Client.LocalEndPoint;
+      new Thread(ReceiveLoop) { IsBackground = true, Name = "engine stand-in" }.Start();
+    }
+
+    public IPEndPoint EndPoint { get; private set; }
+
+    /// <summary>Answer the handshake with a hash the app does not have.</summary>
+    public bool WrongHash { get; set; }
+
+    /// <summary>Actions playing this animation trigger complete with a failure.</summary>
+    public AnimationTrigger? FailAnimationTrigger { get; set; }
+
+    public Action<string> Log { get; set; }
+
+    public bool HasReceived(MessageGameToEngine.Tag tag) {
+      lock (_Lock) {
+        return _Received.Contains(tag);
+      }
+    }
+
+    /// <summary>Every message received so far, in order.</summary>
+    public List<MessageGameToEngine> ReceivedMessages() {
+      lock (_Lock) {
+        return new List<MessageGameToEngine>(_Messages);
+      }
+    }
+
+    public void Dispose() {
+      _Disposed = true;
+      if (_StateTimer != null) {
+        _StateTimer.Dispose();
+      }
+      _Socket.Close();
+    }
+
+    private void ReceiveLoop() {
+      while (true) {
+        IPEndPoint sender = null;
+        byte[] datagram;
+        try {
+          datagram = _Socket.Receive(ref sender);
+        }
+        catch (Exception e) when (e is SocketException || e is ObjectDisposedException) {
+          if (_Disposed) {
+            return;
+          }
+          continue;
+        }
+        if (_Disposed) {
+          return;
+        }
+        MessageGameToEngine message;
+        try {
+          message = new MessageGameToEngine(new BinaryReader(new MemoryStream(datagram)));
+        }
+        catch (EndOfStreamException) {
+          Write("dropped a truncated datagram of " + datagram.Length + " bytes");
+          continue;
+        }
+        lock (_Lock) {
+          _Received.Add(message.GetTag());
+          _Messages.Add(message);
+          Handle(sender, message);
+        }
+      }
+    }
+
+    private void Handle(IPEndPoint sender, MessageGameToEngine message) {
+      switch (message.GetTag()) {
+        case MessageGameToEngine.Tag.Ping:
+          _App = sender;
+          Send(new UiDeviceAvailable().Initialize(UiConnectionType.UI, kDeviceID));
+          break;
+        case MessageGameToEngine.Tag.ConnectToUiDevice:
+          byte[] toGameHash = (byte[])MessageEngineToGameHash._Data.Clone();
+          if (WrongHash) {
+            toGameHash[0] ^= 0xFF;
+          }
+          Send(new UiDeviceConnected().Initialize(0, message.ConnectToUiDevice.connectionType, message.ConnectToUiDevice.deviceID, 1,
+                                                  toGameHash, MessageGameToEngineHash._Data, kBuildVersion));
+          break;
+        case MessageGameToEngine.Tag.UiDeviceConnectionSuccess:
+          Write("UI device connected (app " + message.UiDeviceConnectionSuccess.buildVersion + ")");
+          break;
+        case MessageGameToEngine.Tag.UiDeviceConnectionWrongVersion:
+          Write("UI device refused the protocol version (app " + message.UiDeviceConnectionWrongVersion.buildVersion + ")");
+          break;
+        case MessageGameToEngine.Tag.ConnectToRobot:
+          ConnectRobot();
+          break;
+        case MessageGameToEngine.Tag.QueueSingleAction:
+          QueueAction(message.QueueSingleAction.idTag, Fails(message.QueueSingleAction.action));
+          break;
+        case MessageGameToEngine.Tag.QueueCompoundAction:
+          QueueAction(message.QueueCompoundAction.idTag, Array.Exists(message.QueueCompoundAction.actions, Fails));
+          break;
+        case MessageGameToEngine.Tag.CancelAction:
+          foreach (uint idTag in _PendingActions) {
+            SendCompleted(idTag, ActionResult.ABORT);
+          }
+          _PendingActions.Clear();
+          break;
+        case MessageGameToEngine.Tag.ExecuteBehaviorByID:
+          RunBehavior(message.ExecuteBehaviorByID.behaviorID);
+          break;
+        case MessageGameToEngine.Tag.PostAudioEvent:
+          PostAudioEvent audio = message.PostAudioEvent;
+          if (audio.callbackId != 0) {
+            Later(kActionDelayMs, () => Send(new AudioCallback().Initialize(audio.callbackId,
+              new AudioCallbackInfo().Initialize(new AudioCallbackComplete().Initialize(audio.audioEvent)))));
+          }
+          break;
+        case MessageGameToEngine.Tag.SendAvailableObjects:
+          _SendAvailable = message.SendAvailableObjects.enable;
+          SendAvailableCubes();
+          break;
+        case MessageGameToEngine.Tag.BlockSelectedMessage:
+          int cube = Array.IndexOf(kCubeTypes, message.BlockSelectedMessage.objectType);
+          if (cube >= 0 && FactoryID(cube) == message.BlockSelectedMessage.factoryId) {
+            _CubeConnected[cube] = message.BlockSelectedMessage.selected;
+            SendCubeConnection(cube);
+          }
+          break;
+      }
+    }
+
+    private void ConnectRobot() {
+      Send(new RobotConnectionResponse().Initialize(RobotConnectionResult.Success, 1, 0x5EED, 1, default(BodyColor)));
+      Send(new RobotOffTreadsStateChanged().Initialize(OffTreadsState.OnTreads));
+      BlockPoolBlockData[] blocks = new BlockPoolBlockData[kCubeTypes.Length];
+      for (int i = 0; i < kCubeTypes.Length; ++i) {
+        blocks[i] = new BlockPoolBlockData().Initialize(FactoryID(i), kCubeTypes[i]);
+        SendCubeConnection(i);
+      }
+      Send(new BlockPoolDataMessage().Initialize(1, blocks));
+      Write("robot connected with " + kCubeTypes.Length + " cubes");
+      if (_StateTimer == null) {
+        _StateTimer = new Timer(_ => SendState(), null, 0, kStatePeriodMs);
+      }
+    }
+
+    private void QueueAction(uint idTag, bool fails) {
+      _PendingActions.Add(idTag);
+      Later(kActionDelayMs, () => {
+        if (_PendingActions.Remove(idTag)) {
+          SendCompleted(idTag, fails ? ActionResult.ABORT : ActionResult.SUCCESS);
+        }
+      });
+    }
+
+    private bool Fails(RobotActionUnion action) {
+      return FailAnimationTrigger.HasValue && action.GetTag() == RobotActionUnion.Tag.playAnimationTrigger
+          && action.playAnimationTrigger.trigger == FailAnimationTrigger.Value;
+    }
+
+    private void SendCompleted(uint idTag, ActionResult result) {
+      Write("action " + idTag + " completed: " + result);
+      Send(new RobotCompletedAction().Initialize(idTag, RobotActionType.UNKNOWN, result, new ActionResult[0], new ActionCompletedUnion()));
+    }
+
+    private void RunBehavior(BehaviorID behavior) {
+      SendBehaviorTransition(behavior);
+      if (behavior != BehaviorID.Wait) {
+        Later(kBehaviorRunMs, () => SendBehaviorTransition(BehaviorID.Wait));
+      }
+    }
+
+    private void SendBehaviorTransition(BehaviorID behavior) {
+      BehaviorTransition transition = new BehaviorTransition();
+      transition.oldBehaviorID = _Behavior;
+      transition.newBehaviorID = behavior;
+      _Behavior = behavior;
+      Send(transition);
+    }
+
+    private void SendState() {
+      lock (_Lock) {
+        Cyvavio.Cozmo.ExternalInterface.RobotState state = new Cyvavio.Cozmo.ExternalInterface.RobotState();
+        state.pose.q0 = 1f;
+        state.batteryVoltage = kBatteryVoltage;
+        Send(state);
+        if (++_StateCount % kAvailableEveryStates == 0) {
+          SendAvailableCubes();
+        }
+      }
+    }
+
+    private void SendAvailableCubes() {
+      for (int i = 0; _SendAvailable && i < kCubeTypes.Length; ++i) {
+        Send(new Cyvavio.Cozmo.ExternalInterface.ObjectAvailable().Initialize(FactoryID(i), kCubeTypes[i], (sbyte)(-50 - 10 * i)));
+      }
+    }
+
+    private void SendCubeConnection(int cube) {
+      Send(new Cyvavio.Cozmo.ObjectConnectionState().Initialize((uint)cube + 1, FactoryID(cube), kCubeTypes[cube], _CubeConnected[cube]));
+    }
+
+    private static uint FactoryID(int cube) {
+      return 0xC0BE0001u + (uint)cube;
+    }
+
+    private void Later(int delayMs, Action action) {
+      Task.Delay(delayMs).ContinueWith(_ => {
+        lock (_Lock) {
+          action();
+        }
+      });
+    }
+
+    private void Send<T>(T payload) {
+      if (_App == null) {
+        return;
+      }
+      MemoryStream stream = new MemoryStream();
+      new MessageEngineToGame().Initialize(payload).Pack(stream);
+      try {
+        _Socket.Send(stream.ToArray(), (int)stream.Length, _App);
+      }
+      catch (ObjectDisposedException) {
+      }
+    }
+
+    private void Write(string line) {
+      if (Log != null) {
+        Log("engine: " + line);
+      }
+    }
+  }
+}

@@ -1,0 +1,36 @@
+// Stand-in for the robot's engine: the console program the README starts before the app.
+using System;
+using System.Threading;
+using Cyvavio.Cozmo;
+
+namespace EngineStandIn {
+  public static class Program {
+    /// <summary>
+    /// Options: --port N (default RobotEngineManager.kDefaultEnginePort), --fail-animation-trigger
+    /// NAME (that trigger's actions fail), --seconds N (stop after N seconds; default: run until
+    /// Ctrl-C).
+    /// </summary>
+    public static int Main(string[] args) {
+      int port = RobotEngineManager.kDefaultEnginePort;
+      int seconds = Timeout.Infinite;
+      AnimationTrigger? failTrigger = null;
+      for (int i = 0; i + 1 < args.Length; i += 2) {
+        switch (args[i]) {
+          case "--port": port = int.Parse(args[i + 1]); break;
+          case "--seconds": seconds = int.Parse(args[i + 1]) * 1000; break;
+          case "--fail-animation-trigger": failTrigger = Enum.Parse<AnimationTrigger>(args[i + 1]); break;
+          default: Console.Error.WriteLine("unknown option " + args[i]); return 1;
+        }
+      }
+      using (Engine engine = new Engine(port)) {
+        engine.FailAnimationTrigger = failTrigger;
+        engine.Log = Console.WriteLine;
+        Console.WriteLine("Engine stand-in listening on " + engine.EndPoint);
+        ManualResetEvent stop = new ManualResetEvent(false);
+        Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stop.Set(); };
+        stop.WaitOne(seconds);
+      }
+      return 0;
+    }
+  }
+}

@@ -1,0 +1,109 @@
+using System;
+using System.Threading;
+using Cozmo.BlockPool;
+using Cyvavio.AudioEngine.Multiplexer;
+using Cyvavio.AudioMetaData.GameEvent;
+using Cyvavio.Cozmo;
+using Cyvavio.Cozmo.Audio;
+using Cyvavio.Cozmo.ExternalInterface;
+using EngineStandIn;
+using UnityEngine;
+using Xunit;
+
+namespace Cyvavio.Tests.Engine {
+  // The app's RobotEngineManager against the engine stand-in hosted in-process on a free loopback port.
+  public class EngineTests : IDisposable {
+    readonly EngineStandIn.Engine _Engine;
+
+    public EngineTests() {
+      TestHost.Begin();
+      _Engine = new EngineStandIn.Engine(0);
+      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, "localhost:" + _Engine.EndPoint.Port);
+    }
+
+    public void Dispose() {
+      UnityHost.Reset();
+      _Engine.Dispose();
+      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, null);
+    }
+
+    static bool RunUntil(Func<bool> done, int maxFrames = 1500) {
+      return UnityHost.RunUntil(() => { Thread.Sleep(2); return done(); }, maxFrames);
+    }
+
+    static RobotEngineManager StartApp() {
+      return new GameObject("RobotEngineManager").AddComponent<RobotEngineManager>();
+    }
+
+    static IRobot ConnectRobot() {
+      RobotEngineManager manager = StartApp();
+      Assert.True(RunUntil(() => manager.CurrentRobot != null));
+      return manager.CurrentRobot;
+    }
+
+    [Fact]
+    public void HandshakeWithMatchingHashesConnectsTheRobot() {
+      IRobot robot = ConnectRobot();
+      Assert.True(_Engine.HasReceived(MessageGameToEngine.Tag.UiDeviceConnectionSuccess));
+      Assert.Equal(ReactionTrigger.NoneTrigger, robot.CurrentReactionTrigger);
+      Assert.True(RunUntil(() => robot.BatteryVoltage > 0f && robot.LightCubes.Count == 3));
+    }
+
+    [Fact]
+    public void HandshakeWithOtherHashesIsRefused() {
+      _Engine.WrongHash = true;
+      RobotEngineManager manager = StartApp();
+      Assert.True(RunUntil(() => _Engine.HasReceived(MessageGameToEngine.Tag.UiDeviceConnectionWrongVersion)));
+      RunUntil(() => manager.CurrentRobot != null, 100);
+      Assert.Null(manager.CurrentRobot);
+      Assert.False(_Engine.HasReceived(MessageGameToEngine.Tag.ConnectToRobot));
+    }
+
+    [Fact]
+    public void ActionCallbackGetsSuccessOrFailure() {
+      _Engine.FailAnimationTrigger = AnimationTrigger.CodeLabFireTruck;
+      IRobot robot = ConnectRobot();
+      bool? chatty = null, fireTruck = null;
+      robot.SendAnimationTrigger(AnimationTrigger.CodeLabChatty, success => chatty = success);
+      robot.SendAnimationTrigger(AnimationTrigger.CodeLabFireTruck, success => fireTruck = success);
+      Assert.True(RunUntil(() => chatty.HasValue && fireTruck.HasValue));
+      Assert.True(chatty.Value);
+      Assert.False(fireTruck.Value);
+    }
+
+    [Fact]
+    public void CallbackGetsPayloadsUntilRemoved() {
+      IRobot robot = ConnectRobot();
+      int removed = 0, kept = 0;
+      Action<BehaviorTransition> removedCallback = message => removed++;
+      RobotEngineManager.Instance.AddCallback(removedCallback);
+      RobotEngineManager.Instance.AddCallback<BehaviorTransition>(message => kept++);
+      robot.ExecuteBehaviorByID(BehaviorID.Wait);
+      Assert.True(RunUntil(() => removed == 1));
+      RobotEngineManager.Instance.RemoveCallback(removedCallback);
+      robot.ExecuteBehaviorByID(BehaviorID.Wait);
+      Assert.True(RunUntil(() => kept == 2));
+      Assert.Equal(1, removed);
+    }
+
+    [Fact]
+    public void SoundPostedWithCompletionFlagCallsBack() {
+      ConnectRobot();
+      CallbackInfo info = null;
+      GameAudioClient.PostCodeLabEvent(Codelab.Music_Tiny_Orchestra_Init, AudioCallbackFlag.EventComplete, callback => info = callback);
+      Assert.True(RunUntil(() => info != null));
+      Assert.Equal(AudioCallbackInfo.Tag.callbackComplete, info.Info.GetTag());
+    }
+
+    [Fact]
+    public void CubeDisconnectIsAppliedAndReported() {
+      IRobot robot = ConnectRobot();
+      BlockPoolTracker tracker = RobotEngineManager.Instance.BlockPoolTracker;
+      Assert.True(RunUntil(() => tracker.Blocks.Count == 3 && robot.LightCubes.Count == 3));
+      BlockPoolData cube = tracker.Blocks[1];
+      tracker.DisconnectFromSpecificCube(cube.FactoryID);
+      Assert.True(RunUntil(() => cube.ConnectionState == BlockConnectionState.Available));
+      Assert.Null(robot.GetLightCubeWithFactoryID(cube.FactoryID));
+    }
+  }
+}
