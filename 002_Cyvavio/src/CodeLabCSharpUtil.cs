@@ -103,13 +103,13 @@ public static class CodeLabCSharpUtil {
     CodeLab.AlignmentY newAlignmentY = CodeLab.AlignmentY.Top;
 
     // Only enum values 0 to kNumFaceAlignmentX minus one are searched.
-    for (int i = 0; i < CodeLab.kNumFaceAlignmentX; i++) {
+    for (int i = 0; i < Enum.GetNames(typeof(CodeLab.AlignmentX)).Length; i++) {
       if (Enum.GetName(typeof(CodeLab.AlignmentX), i) == args[0]) {
         newAlignmentX = (CodeLab.AlignmentX)i;
         break;
       }
     }
-    for (int i = 0; i < CodeLab.kNumFaceAlignmentY; i++) {
+    for (int i = 0; i < Enum.GetNames(typeof(CodeLab.AlignmentY)).Length; i++) {
       if (Enum.GetName(typeof(CodeLab.AlignmentY), i) == args[1]) {
         newAlignmentY = (CodeLab.AlignmentY)i;
         break;

@@ -9,6 +9,8 @@ public class GuessTheNumberCSharp : CodeLabCSharpCreator {
   }
 
   public override void Init(UnlockableInfo unlockInfo) {
+    base.Init(unlockInfo);
+    _DataInstance = unlockInfo.AppSparkableData as GuessTheNumberCSharpData;
     // main
     CozmoBlockQueue cbq = new CozmoBlockQueue(_DataInstance.project.queueData[0], this);
     _ActiveBlockQueues.Add(cbq);

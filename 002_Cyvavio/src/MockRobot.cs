@@ -4,7 +4,7 @@ using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
 
 /// <summary>
-/// A robot with no engine behind it: sends nothing and never completes an action; its state is
+/// A robot with no engine behind it: sends nothing and completes each action at once; its state is
 /// that of an idle robot on its treads.
 /// </summary>
 public class MockRobot : IRobot {
@@ -39,16 +39,16 @@ public class MockRobot : IRobot {
   public void TurnOffAllLights(bool alsoTurnOffCubes) { }
   public void DisableReactionsWithLock(string lockId, AllTriggersConsidered triggers) { }
   public void RemoveDisableReactionsLock(string lockId) { }
-  public void PlaceObjectOnGroundHere(RobotCallback callback, QueueActionPosition queueActionPosition) { }
-  public void SendAnimationTrigger(AnimationTrigger animTrigger, RobotCallback callback) { }
-  public void SendQueueSingleAction<T>(T action, RobotCallback callback, QueueActionPosition queueActionPosition) { }
-  public void SendQueueCompoundAction(RobotActionUnion[] actions, RobotCallback callback, QueueActionPosition queueActionPosition, bool isParallel) { }
-  public void SayTextWithEvent(string text, AnimationTrigger playEvent, SayTextIntent intent, bool fitToDuration, RobotCallback callback, QueueActionPosition queueActionPosition) { }
-  public void TurnTowardsLastFacePose(float maxTurnAngle, bool sayName, AnimationTrigger namedTrigger, AnimationTrigger unnamedTrigger, RobotCallback callback, QueueActionPosition queueActionPosition) { }
-  public void GotoPose(Vector3 position, Quaternion rotation, bool level, bool useManualSpeed, RobotCallback callback, QueueActionPosition queueActionPosition) { }
-  public void DriveStraightAction(float speed_mmps, float dist_mm, bool shouldPlayAnimation, RobotCallback callback, QueueActionPosition queueActionPosition) { }
-  public void SetHeadAngle(float angleFactor, RobotCallback callback) { }
-  public void SetLiftHeight(float heightFactor, RobotCallback callback, QueueActionPosition queueActionPosition = QueueActionPosition.NOW) { }
+  public void PlaceObjectOnGroundHere(RobotCallback callback, QueueActionPosition queueActionPosition) { Complete(callback); }
+  public void SendAnimationTrigger(AnimationTrigger animTrigger, RobotCallback callback) { Complete(callback); }
+  public void SendQueueSingleAction<T>(T action, RobotCallback callback, QueueActionPosition queueActionPosition) { Complete(callback); }
+  public void SendQueueCompoundAction(RobotActionUnion[] actions, RobotCallback callback, QueueActionPosition queueActionPosition, bool isParallel) { Complete(callback); }
+  public void SayTextWithEvent(string text, AnimationTrigger playEvent, SayTextIntent intent, bool fitToDuration, RobotCallback callback, QueueActionPosition queueActionPosition) { Complete(callback); }
+  public void TurnTowardsLastFacePose(float maxTurnAngle, bool sayName, AnimationTrigger namedTrigger, AnimationTrigger unnamedTrigger, RobotCallback callback, QueueActionPosition queueActionPosition) { Complete(callback); }
+  public void GotoPose(Vector3 position, Quaternion rotation, bool level, bool useManualSpeed, RobotCallback callback, QueueActionPosition queueActionPosition) { Complete(callback); }
+  public void DriveStraightAction(float speed_mmps, float dist_mm, bool shouldPlayAnimation, RobotCallback callback, QueueActionPosition queueActionPosition) { Complete(callback); }
+  public void SetHeadAngle(float angleFactor, RobotCallback callback) { Complete(callback); }
+  public void SetLiftHeight(float heightFactor, RobotCallback callback, QueueActionPosition queueActionPosition = QueueActionPosition.NOW) { Complete(callback); }
   public void CancelAction(RobotActionType actionType) { }
   public void StopAllMotors() { }
   public void SetEnableFreeplayLightStates(bool enable) { }
@@ -59,4 +59,10 @@ public class MockRobot : IRobot {
   public void PushIdleAnimation(AnimationTrigger animTrigger, string lockName) { }
   public void RemoveIdleAnimation(string lockName) { }
   public void SetDefaultHeadAndLiftState(bool shouldBeEnabled, float desiredHeadFactor, float desiredLiftFactor) { }
+
+  private static void Complete(RobotCallback callback) {
+    if (callback != null) {
+      callback(true);
+    }
+  }
 }

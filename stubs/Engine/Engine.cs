@@ -25,7 +25,9 @@ namespace EngineStandIn {
     private const int kAvailableEveryStates = 5;
     private const float kBatteryVoltage = 4.6f;
     private const string kBuildVersion = "engine-stand-in";
+    private const float kNeedsActionPlayGain = 0.25f;
     private static readonly ObjectType[] kCubeTypes = { ObjectType.Block_LIGHTCUBE1, ObjectType.Block_LIGHTCUBE2, ObjectType.Block_LIGHTCUBE3 };
+    private const int kSpareCube = 3;
 
     private UdpClient _Socket;
     private IPEndPoint _App;
@@ -34,8 +36,9 @@ namespace EngineStandIn {
     private HashSet<uint> _PendingActions = new HashSet<uint>();
     private HashSet<MessageGameToEngine.Tag> _Received = new HashSet<MessageGameToEngine.Tag>();
     private List<MessageGameToEngine> _Messages = new List<MessageGameToEngine>();
-    private bool[] _CubeConnected = { true, true, true };
+    private bool[] _CubeConnected = { true, true, true, false };
     private bool _SendAvailable;
+    private float _PlayLevel = 0.5f;
     private int _StateCount;
     private BehaviorID _Behavior = BehaviorID.Wait;
     private bool _Disposed;
@@ -55,6 +58,17 @@ namespace EngineStandIn {
     public AnimationTrigger? FailAnimationTrigger { get; set; }
 
     public Action<string> Log { get; set; }
+
+    /// <summary>A fourth cube, of the first cube's type, is nearby and not connected.</summary>
+    public bool SpareCube { get; set; }
+
+    /// <summary>Cube connect requests get no answer.</summary>
+    public bool IgnoreCubeConnects { get; set; }
+
+    public float BatteryVoltage { get; set; } = kBatteryVoltage;
+
+    /// <summary>Raw battery level of each of the three cubes, sent as ObjectPowerLevel with the robot state.</summary>
+    public byte[] CubeBatteryLevels { get; set; }
 
     public bool HasReceived(MessageGameToEngine.Tag tag) {
       lock (_Lock) {
@@ -154,13 +168,20 @@ namespace EngineStandIn {
               new AudioCallbackInfo().Initialize(new AudioCallbackComplete().Initialize(audio.audioEvent)))));
           }
           break;
+        case MessageGameToEngine.Tag.RegisterNeedsActionCompleted:
+          // A completed needs action raises the play need; the new level goes back as NeedsState.
+          _PlayLevel = Math.Min(1f, _PlayLevel + kNeedsActionPlayGain);
+          Send(new NeedsState().Initialize(new[] { _PlayLevel }, new[] { _PlayLevel >= 1f ? NeedBracketId.Full : NeedBracketId.Normal },
+                                           new bool[0], 0, 0, 0, message.RegisterNeedsActionCompleted.actionCompleted, string.Empty, 0));
+          break;
         case MessageGameToEngine.Tag.SendAvailableObjects:
           _SendAvailable = message.SendAvailableObjects.enable;
           SendAvailableCubes();
           break;
         case MessageGameToEngine.Tag.BlockSelectedMessage:
-          int cube = Array.IndexOf(kCubeTypes, message.BlockSelectedMessage.objectType);
-          if (cube >= 0 && FactoryID(cube) == message.BlockSelectedMessage.factoryId) {
+          int cube = (int)(message.BlockSelectedMessage.factoryId - FactoryID(0));
+          if (cube >= 0 && cube < CubeCount && CubeType(cube) == message.BlockSelectedMessage.objectType
+              && !(IgnoreCubeConnects && message.BlockSelectedMessage.selected)) {
             _CubeConnected[cube] = message.BlockSelectedMessage.selected;
             SendCubeConnection(cube);
           }
@@ -221,8 +242,11 @@ namespace EngineStandIn {
       lock (_Lock) {
         Cyvavio.Cozmo.ExternalInterface.RobotState state = new Cyvavio.Cozmo.ExternalInterface.RobotState();
         state.pose.q0 = 1f;
-        state.batteryVoltage = kBatteryVoltage;
+        state.batteryVoltage = BatteryVoltage;
         Send(state);
+        for (int i = 0; CubeBatteryLevels != null && i < kCubeTypes.Length; ++i) {
+          Send(new ObjectPowerLevel().Initialize(ObjectID(i), 0, CubeBatteryLevels[i]));
+        }
         if (++_StateCount % kAvailableEveryStates == 0) {
           SendAvailableCubes();
         }
@@ -230,13 +254,26 @@ namespace EngineStandIn {
     }
 
     private void SendAvailableCubes() {
-      for (int i = 0; _SendAvailable && i < kCubeTypes.Length; ++i) {
-        Send(new Cyvavio.Cozmo.ExternalInterface.ObjectAvailable().Initialize(FactoryID(i), kCubeTypes[i], (sbyte)(-50 - 10 * i)));
+      for (int i = 0; _SendAvailable && i < CubeCount; ++i) {
+        Send(new Cyvavio.Cozmo.ExternalInterface.ObjectAvailable().Initialize(FactoryID(i), CubeType(i), (sbyte)(-50 - 10 * i)));
       }
     }
 
     private void SendCubeConnection(int cube) {
-      Send(new Cyvavio.Cozmo.ObjectConnectionState().Initialize((uint)cube + 1, FactoryID(cube), kCubeTypes[cube], _CubeConnected[cube]));
+      Send(new Cyvavio.Cozmo.ObjectConnectionState().Initialize(ObjectID(cube), FactoryID(cube), CubeType(cube), _CubeConnected[cube]));
+    }
+
+    private int CubeCount {
+      get { return SpareCube ? kSpareCube + 1 : kCubeTypes.Length; }
+    }
+
+    private static ObjectType CubeType(int cube) {
+      return kCubeTypes[cube % kCubeTypes.Length];
+    }
+
+    // The three cubes' object IDs equal their type values, as the app's battery panel reads them.
+    private static uint ObjectID(int cube) {
+      return (uint)ObjectType.Block_LIGHTCUBE1 + (uint)cube;
     }
 
     private static uint FactoryID(int cube) {

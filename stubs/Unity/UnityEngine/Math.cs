@@ -89,6 +89,7 @@ namespace UnityEngine {
     public Vector4(float x, float y, float z, float w) { this.x = x; this.y = y; this.z = z; this.w = w; }
     public static Vector4 zero { get { return new Vector4(0f, 0f, 0f, 0f); } }
     public static implicit operator Vector4(Vector3 v) { return new Vector4(v.x, v.y, v.z, 0f); }
+    public static implicit operator Vector4(Vector2 v) { return new Vector4(v.x, v.y, 0f, 0f); }
   }
 
   [Serializable]

@@ -5,6 +5,7 @@ using DataPersistence;
 using Cyvavio.Cozmo.Audio;
 using Cyvavio.AudioMetaData.GameEvent;
 using Cyvavio.AudioEngine.Multiplexer;
+using AudioCallbackFlag = Cyvavio.AudioEngine.Multiplexer.AudioCallbackFlag;
 
 namespace Cozmo.UI {
 

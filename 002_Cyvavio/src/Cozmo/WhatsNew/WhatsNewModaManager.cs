@@ -49,3 +49,97 @@ namespace Cozmo.WhatsNew {
     EmailCollection
   }
 }
+
+namespace Cozmo.WhatsNew {
+  using System.Collections.Generic;
+  using System.IO;
+  using Newtonsoft.Json.Serialization;
+
+  /// <summary>
+  /// Opens a feature's What's New modal when its dates and determinants pass. The data list and the
+  /// modal type to view map ship under Assets/WhatsNew.
+  /// </summary>
+  public class WhatsNewModalManager {
+    private const string kDataFolder = "WhatsNew";
+    private const string kWhatsNewDataFile = "WhatsNewData.json";
+    private const string kPrefabDataFile = "WhatsNewModalPrefabData.json";
+
+    private static WhatsNewModalManager _Instance;
+
+    public static WhatsNewModalManager Instance {
+      get {
+        if (_Instance == null) {
+          _Instance = new WhatsNewModalManager();
+        }
+        return _Instance;
+      }
+    }
+
+    public static string DeepLink { get; set; }
+
+    public static bool HasDeepLink { get { return !string.IsNullOrEmpty(DeepLink); } }
+
+    /// <summary>
+    /// The app language in "en_us" form.
+    /// </summary>
+    public static string CurrentLocale { get { return Localization.GetLanguage().Replace('-', '_').ToLowerInvariant(); } }
+
+    private readonly List<BaseWhatsNewData> _WhatsNewData;
+    private readonly List<WhatsNewModalPrefabData> _PrefabData;
+
+    private WhatsNewModalManager() {
+      // Fields of [Serializable] types are read like Unity does, so GameObjectDataLink's private ones fill.
+      JsonSerializerSettings settings = new JsonSerializerSettings {
+        TypeNameHandling = TypeNameHandling.Auto,
+        ContractResolver = new DefaultContractResolver { IgnoreSerializableAttribute = false }
+      };
+      _WhatsNewData = JsonConvert.DeserializeObject<List<BaseWhatsNewData>>(ReadDataFile(kWhatsNewDataFile), settings);
+      _PrefabData = JsonConvert.DeserializeObject<List<WhatsNewModalPrefabData>>(ReadDataFile(kPrefabDataFile), settings);
+    }
+
+    private static string ReadDataFile(string fileName) {
+      return File.ReadAllText(Path.Combine(Application.streamingAssetsPath, kDataFolder, fileName));
+    }
+
+    public void ShowWhatsNewModal(string featureId) {
+      BaseWhatsNewData data = _WhatsNewData.Find(x => x.FeatureID == featureId);
+      if (data == null || !IsDataActive(data)) {
+        Log("WhatsNewModalManager.ShowWhatsNewModal Nothing to show for Feature Id : " + featureId);
+        return;
+      }
+      WhatsNewModalPrefabData prefabData = _PrefabData.Find(x => x.Type == data.ModalType);
+      new WhatsNewModalLoader(prefabData != null ? prefabData.PrefabData : null, data, null).LoadWhatsNewModal();
+    }
+
+    private static bool IsDataActive(BaseWhatsNewData data) {
+      Date today = DataPersistenceManager.Today;
+      if (today < SimpleDate.DateFromSimpleDate(data.StartDate) || today > SimpleDate.DateFromSimpleDate(data.EndDate)) {
+        return false;
+      }
+      if (data.HasDeterminants()) {
+        foreach (Determinant determinant in data.GetDeterminants()) {
+          if (!determinant.CheckCondition()) {
+            return false;
+          }
+        }
+      }
+      return true;
+    }
+
+    public void EmailCollectedFromModal(bool isSuccessful) {
+      Log("WhatsNewModalManager.EmailCollectedFromModal Success : " + isSuccessful);
+      if (isSuccessful) {
+        DataPersistenceManager.Instance.Data.DefaultProfile.IsEmailCollected = true;
+        DataPersistenceManager.Instance.Save();
+      }
+    }
+
+    public static void Log(string message) {
+      Debug.Log(message);
+    }
+
+    public static void LogObject(object obj, string textIfNull) {
+      Debug.Log(obj != null ? obj.GetType().Name + " " + JsonConvert.SerializeObject(obj) : textIfNull);
+    }
+  }
+}

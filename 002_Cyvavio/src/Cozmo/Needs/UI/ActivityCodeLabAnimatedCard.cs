@@ -114,7 +114,7 @@ namespace Cozmo.Needs.UI {
     }
 
     private void StartCozmoTweenTimer() {
-      if (_State == State.Active) {
+      if (_State != State.Active) {
         return;
       }
       // Waits 0.75 s between hops, and 1.25 s after every third hop.

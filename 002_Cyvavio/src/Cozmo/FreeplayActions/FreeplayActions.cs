@@ -1,0 +1,3 @@
+// CodeLabCSharpCreator imports this namespace; none of its types are used, so it stays empty.
+namespace Cozmo.FreeplayActions {
+}

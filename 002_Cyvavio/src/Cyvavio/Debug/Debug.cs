@@ -1,0 +1,3 @@
+// CozmoPerformsTalentDefinitions imports this namespace; none of its types are used, so it stays empty.
+namespace Cyvavio.Debug {
+}

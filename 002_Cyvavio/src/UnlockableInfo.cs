@@ -1,0 +1,18 @@
+using UnityEngine;
+using Cyvavio.Cozmo;
+
+/// <summary>
+/// One unlockable (a trick or game) as shipped under Assets/Unlockables; AppSparkableData is the
+/// C# trick's data, whose type names the trick component (FireTruckCSharpData runs FireTruckCSharp).
+/// </summary>
+public class UnlockableInfo : ScriptableObject {
+  public SerializableUnlockId Id = new SerializableUnlockId();
+  public int RequestTrickCostAmount;
+  public string RequestTrickCostItemId;
+  public ScriptableObject AppSparkableData;
+}
+
+[System.Serializable]
+public class SerializableUnlockId {
+  public UnlockId Value;
+}
