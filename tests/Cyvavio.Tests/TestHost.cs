@@ -1,17 +1,32 @@
+using System;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
+using Cozmo.Needs;
+using Cozmo.Needs.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
 namespace Cyvavio.Tests {
-  // Host reset, a fresh persistentDataPath per test, and simulated user pointer input.
+  // Host and app statics reset, a fresh persistentDataPath per test, and simulated user pointer input.
   public static class TestHost {
     public static string Begin() {
       UnityHost.Reset();
+      ResetAppStatics();
       CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
       string dir = Path.Combine(Path.GetTempPath(), "cyvavio-tests", Path.GetRandomFileName());
       UnityHost.PersistentDataPath = dir;
       return UnityHost.PersistentDataPath;
+    }
+
+    // The chosen card and the needs manager live for the app's lifetime; each test starts a fresh app.
+    static void ResetAppStatics() {
+      SetStatic(typeof(CozmoCarouselButtonManager), "_ActiveButtonIndex", -1);
+      SetStatic(typeof(NeedsStateManager), "_Instance", null);
+    }
+
+    static void SetStatic(Type type, string field, object value) {
+      type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
     }
 
     static PointerEventData Pointer() {

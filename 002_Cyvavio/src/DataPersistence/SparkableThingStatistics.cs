@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Cyvavio.Cozmo;
+using Newtonsoft.Json;
 
 namespace DataPersistence {
 
@@ -11,6 +12,7 @@ namespace DataPersistence {
   public class SparkableThingStatistics {
     
     // The statistics are stored in a dictionnary with a <Key,Value> of <sparkableThing, sparkableThingStat>
+    [JsonProperty]
     private Dictionary<SparkableThings, SparkableThingStat> _StatsDictionnary;
 
     #region API
@@ -44,6 +46,7 @@ namespace DataPersistence {
     /// </summary>
     public class SparkableThingStat {
 
+      [JsonProperty]
       private Dictionary<TrickStatType, int> _Stats;
 
       public SparkableThingStat() {

@@ -1,49 +1,19 @@
 using System;
-using System.Threading;
 using Cozmo.BlockPool;
 using Cyvavio.AudioEngine.Multiplexer;
 using Cyvavio.AudioMetaData.GameEvent;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.Audio;
 using Cyvavio.Cozmo.ExternalInterface;
-using EngineStandIn;
-using UnityEngine;
+using Cyvavio.Start;
 using Xunit;
 
 namespace Cyvavio.Tests.Engine {
   // The app's RobotEngineManager against the engine stand-in hosted in-process on a free loopback port.
-  public class EngineTests : IDisposable {
-    readonly EngineStandIn.Engine _Engine;
-
-    public EngineTests() {
-      TestHost.Begin();
-      _Engine = new EngineStandIn.Engine(0);
-      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, "localhost:" + _Engine.EndPoint.Port);
-    }
-
-    public void Dispose() {
-      UnityHost.Reset();
-      _Engine.Dispose();
-      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, null);
-    }
-
-    static bool RunUntil(Func<bool> done, int maxFrames = 1500) {
-      return UnityHost.RunUntil(() => { Thread.Sleep(2); return done(); }, maxFrames);
-    }
-
-    static RobotEngineManager StartApp() {
-      return new GameObject("RobotEngineManager").AddComponent<RobotEngineManager>();
-    }
-
-    static IRobot ConnectRobot() {
-      RobotEngineManager manager = StartApp();
-      Assert.True(RunUntil(() => manager.CurrentRobot != null));
-      return manager.CurrentRobot;
-    }
-
+  public class EngineTests : EngineTestBase {
     [Fact]
     public void HandshakeWithMatchingHashesConnectsTheRobot() {
-      IRobot robot = ConnectRobot();
+      IRobot robot = StartApp();
       Assert.True(_Engine.HasReceived(MessageGameToEngine.Tag.UiDeviceConnectionSuccess));
       Assert.Equal(ReactionTrigger.NoneTrigger, robot.CurrentReactionTrigger);
       Assert.True(RunUntil(() => robot.BatteryVoltage > 0f && robot.LightCubes.Count == 3));
@@ -52,17 +22,17 @@ namespace Cyvavio.Tests.Engine {
     [Fact]
     public void HandshakeWithOtherHashesIsRefused() {
       _Engine.WrongHash = true;
-      RobotEngineManager manager = StartApp();
+      Boot.CreateStartObjects();
       Assert.True(RunUntil(() => _Engine.HasReceived(MessageGameToEngine.Tag.UiDeviceConnectionWrongVersion)));
-      RunUntil(() => manager.CurrentRobot != null, 100);
-      Assert.Null(manager.CurrentRobot);
+      RunUntil(() => RobotEngineManager.Instance.CurrentRobot != null, 100);
+      Assert.Null(RobotEngineManager.Instance.CurrentRobot);
       Assert.False(_Engine.HasReceived(MessageGameToEngine.Tag.ConnectToRobot));
     }
 
     [Fact]
     public void ActionCallbackGetsSuccessOrFailure() {
       _Engine.FailAnimationTrigger = AnimationTrigger.CodeLabFireTruck;
-      IRobot robot = ConnectRobot();
+      IRobot robot = StartApp();
       bool? chatty = null, fireTruck = null;
       robot.SendAnimationTrigger(AnimationTrigger.CodeLabChatty, success => chatty = success);
       robot.SendAnimationTrigger(AnimationTrigger.CodeLabFireTruck, success => fireTruck = success);
@@ -73,7 +43,7 @@ namespace Cyvavio.Tests.Engine {
 
     [Fact]
     public void CallbackGetsPayloadsUntilRemoved() {
-      IRobot robot = ConnectRobot();
+      IRobot robot = StartApp();
       int removed = 0, kept = 0;
       Action<BehaviorTransition> removedCallback = message => removed++;
       RobotEngineManager.Instance.AddCallback(removedCallback);
@@ -88,7 +58,7 @@ namespace Cyvavio.Tests.Engine {
 
     [Fact]
     public void SoundPostedWithCompletionFlagCallsBack() {
-      ConnectRobot();
+      StartApp();
       CallbackInfo info = null;
       GameAudioClient.PostCodeLabEvent(Codelab.Music_Tiny_Orchestra_Init, AudioCallbackFlag.EventComplete, callback => info = callback);
       Assert.True(RunUntil(() => info != null));
@@ -97,7 +67,7 @@ namespace Cyvavio.Tests.Engine {
 
     [Fact]
     public void CubeDisconnectIsAppliedAndReported() {
-      IRobot robot = ConnectRobot();
+      IRobot robot = StartApp();
       BlockPoolTracker tracker = RobotEngineManager.Instance.BlockPoolTracker;
       Assert.True(RunUntil(() => tracker.Blocks.Count == 3 && robot.LightCubes.Count == 3));
       BlockPoolData cube = tracker.Blocks[1];

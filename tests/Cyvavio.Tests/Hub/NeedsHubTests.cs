@@ -1,8 +1,5 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using System.Text;
-using System.Threading;
 using Cozmo.Needs;
 using Cozmo.Needs.UI;
 using Cyvavio.AudioMetaData.GameEvent;
@@ -16,23 +13,16 @@ using Xunit;
 
 namespace Cyvavio.Tests.Hub {
   // Issue 8 jobs: the carousel started as NeedsHubView.OnShow starts it, and the play meter widget.
-  public class NeedsHubTests {
+  public class NeedsHubTests : EngineTestBase {
     static readonly string[] kCardKinds = { "ActivityMeetCozmoAnimatedCard", "ActivityTricksAnimatedCard", "ActivityGamesAnimatedCard",
       "ActivityFreePlayAnimatedCard", "ActivityExploreModeAnimatedCard", "ActivityCodeLabAnimatedCard", "CozmoPerformsScrollingCardBackground" };
-
-    // The chosen card and the needs manager live for the app's lifetime; each test starts a fresh app.
-    static void ResetAppStatic(Type type, string field, object value) {
-      type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
-    }
 
     static GameObject CreateView(string path) {
       return UIManager.CreateUIElement((GameObject)ViewLoader.Load(path, typeof(GameObject)), UIManager.Instance.transform);
     }
 
     static CozmoCarouselButtonManager StartCarousel() {
-      TestHost.Begin();
       Boot.CreateStartObjects();
-      ResetAppStatic(typeof(CozmoCarouselButtonManager), "_ActiveButtonIndex", -1);
       var carousel = CreateView("Views/NeedsHub/NeedsHubCarousel.json").GetComponent<CozmoCarouselButtonManager>();
       int done = 0;
       carousel.Initialize(() => done++);
@@ -116,32 +106,16 @@ namespace Cyvavio.Tests.Hub {
 
     [Fact]
     public void NeedsLevelChangeFromTheEngineMovesThePlayMeterWithItsSound() {
-      TestHost.Begin();
-      using (var engine = new EngineStandIn.Engine(0)) {
-        Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, "localhost:" + engine.EndPoint.Port);
-        try {
-          Boot.CreateStartObjects();
-          var manager = new GameObject("RobotEngineManager").AddComponent<RobotEngineManager>();
-          Assert.True(UnityHost.RunUntil(() => { Thread.Sleep(2); return manager.CurrentRobot != null; }, 1500));
-          ResetAppStatic(typeof(NeedsStateManager), "_Instance", null);
-          Image fill = CreateView("Views/NeedsHub/PlayMeterWidget.json").transform.Find("Meter").Find("Fill").GetComponent<Image>();
-          UnityHost.RunFrames(1);
-          Assert.Equal(0f, fill.fillAmount);
-          NeedsStateManager.Instance.RegisterNeedActionCompleted(default(NeedsActionId));
-          Assert.True(UnityHost.RunUntil(() => { Thread.Sleep(2); return fill.fillAmount > 0f; }, 1500));
-          UnityHost.RunFrames(20);
-          Assert.Equal(NeedsStateManager.Instance.GetCurrentDisplayValue(NeedId.Play).Value, fill.fillAmount, 3);
-          Assert.True(UnityHost.RunUntil(() => {
-            Thread.Sleep(2);
-            return engine.ReceivedMessages().Any(m => m.GetTag() == MessageGameToEngine.Tag.PostAudioEvent
-                                                      && (uint)m.PostAudioEvent.audioEvent == (uint)Sfx.Nurture_Meter_Up);
-          }, 500));
-        }
-        finally {
-          UnityHost.Reset();
-          Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, null);
-        }
-      }
+      StartApp();
+      Image fill = CreateView("Views/NeedsHub/PlayMeterWidget.json").transform.Find("Meter").Find("Fill").GetComponent<Image>();
+      UnityHost.RunFrames(1);
+      Assert.Equal(0f, fill.fillAmount);
+      NeedsStateManager.Instance.RegisterNeedActionCompleted(default(NeedsActionId));
+      Assert.True(RunUntil(() => fill.fillAmount > 0f));
+      UnityHost.RunFrames(20);
+      Assert.Equal(NeedsStateManager.Instance.GetCurrentDisplayValue(NeedId.Play).Value, fill.fillAmount, 3);
+      Assert.True(RunUntil(() => Received(MessageGameToEngine.Tag.PostAudioEvent)
+                                   .Any(m => (uint)m.PostAudioEvent.audioEvent == (uint)Sfx.Nurture_Meter_Up), 500));
     }
   }
 }

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using Cozmo.UI;
 using CozmoPerforms;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
+using Cyvavio.Start;
 using TMPro;
 using UnityEngine;
 using Xunit;
@@ -13,28 +13,12 @@ using Tag = Cyvavio.Cozmo.ExternalInterface.MessageGameToEngine.Tag;
 
 namespace Cyvavio.Tests.Performs {
   // The Performs game loaded from its view with its config, against the engine stand-in on a free loopback port.
-  public class PerformsTests : IDisposable {
-    readonly EngineStandIn.Engine _Engine;
+  public class PerformsTests : EngineTestBase {
     CozmoPerformsUI _UI;
 
-    public PerformsTests() {
-      TestHost.Begin();
-      _Engine = new EngineStandIn.Engine(0);
-      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, "localhost:" + _Engine.EndPoint.Port);
-    }
-
-    public void Dispose() {
-      UnityHost.Reset();
-      _Engine.Dispose();
-      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, null);
-    }
-
-    static bool RunUntil(Func<bool> done, int maxFrames = 3000) {
-      return UnityHost.RunUntil(() => { Thread.Sleep(2); return done(); }, maxFrames);
-    }
-
     CozmoPerformsGame StartGame(IRobot mockRobot = null) {
-      RobotEngineManager manager = new GameObject("RobotEngineManager").AddComponent<RobotEngineManager>();
+      Boot.CreateStartObjects();
+      RobotEngineManager manager = RobotEngineManager.Instance;
       if (mockRobot != null) {
         // No engine answers, so the mock stays the current robot.
         _Engine.Dispose();
@@ -67,10 +51,6 @@ namespace Cyvavio.Tests.Performs {
 
     List<RobotActionUnion> Actions() {
       return _Engine.ReceivedMessages().Where(m => m.GetTag() == Tag.QueueSingleAction).Select(m => m.QueueSingleAction.action).ToList();
-    }
-
-    List<MessageGameToEngine> Received(Tag tag) {
-      return _Engine.ReceivedMessages().Where(m => m.GetTag() == tag).ToList();
     }
 
     [Fact]

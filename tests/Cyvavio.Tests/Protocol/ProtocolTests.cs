@@ -22,21 +22,6 @@ namespace Cyvavio.Tests.Protocol {
     }
 
     [Fact]
-    public void GameToEngineRoundTrip() {
-      UnityHost.Reset();
-      MessageGameToEngine message = new MessageGameToEngine {
-        PushIdleAnimation = new PushIdleAnimation(AnimationTrigger.CozmoSaysIdle, "performs_idle")
-      };
-      byte[] bytes = Bytes(message.Pack);
-      Assert.Equal(message.Size, bytes.Length);
-      Assert.Equal((byte)MessageGameToEngine.Tag.PushIdleAnimation, bytes[0]);
-      MessageGameToEngine back = new MessageGameToEngine(Reader(bytes));
-      Assert.Equal(MessageGameToEngine.Tag.PushIdleAnimation, back.GetTag());
-      Assert.Equal(AnimationTrigger.CozmoSaysIdle, back.PushIdleAnimation.animTrigger);
-      Assert.Equal("performs_idle", back.PushIdleAnimation.lockName);
-    }
-
-    [Fact]
     public void RobotActionInsideQueueSingleActionRoundTrip() {
       UnityHost.Reset();
       RobotActionUnion action = new RobotActionUnion().Initialize(

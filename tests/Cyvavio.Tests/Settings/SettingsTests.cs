@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using Cozmo.BlockPool;
 using Cozmo.Settings;
 using Cozmo.UI;
@@ -14,38 +13,13 @@ using Xunit;
 
 namespace Cyvavio.Tests.Settings {
   // Issue 10 jobs: the settings cube screens and battery panel, from their views, against the engine stand-in.
-  public class SettingsTests : IDisposable {
+  public class SettingsTests : EngineTestBase {
     const uint kCube1 = 0xC0BE0001, kSpare = 0xC0BE0004;
-    readonly EngineStandIn.Engine _Engine;
 
-    public SettingsTests() {
-      TestHost.Begin();
-      _Engine = new EngineStandIn.Engine(0);
-      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, "localhost:" + _Engine.EndPoint.Port);
-    }
-
-    public void Dispose() {
-      UnityHost.Reset();
-      _Engine.Dispose();
-      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, null);
-    }
-
-    static bool RunUntil(Func<bool> done, int maxFrames = 1500) {
-      return UnityHost.RunUntil(() => { Thread.Sleep(2); return done(); }, maxFrames);
-    }
-
-    static void RunSeconds(float seconds) {
-      float end = Time.time + seconds;
-      RunUntil(() => Time.time >= end);
-    }
-
-    static IRobot StartApp() {
-      Boot.CreateStartObjects();
-      if (RobotEngineManager.Instance == null) {
-        new GameObject("RobotEngineManager").AddComponent<RobotEngineManager>();
-      }
-      Assert.True(RunUntil(() => RobotEngineManager.Instance.CurrentRobot != null && RobotEngineManager.Instance.CurrentRobot.LightCubes.Count == 3));
-      return RobotEngineManager.Instance.CurrentRobot;
+    static IRobot StartAppWithCubes() {
+      IRobot robot = StartApp();
+      Assert.True(RunUntil(() => robot.LightCubes.Count == 3));
+      return robot;
     }
 
     static T Open<T>(string view, ModalPriorityData priority = null) where T : BaseModal {
@@ -96,13 +70,12 @@ namespace Cyvavio.Tests.Settings {
     }
 
     List<string> Selections() {
-      return _Engine.ReceivedMessages().Where(m => m.GetTag() == MessageGameToEngine.Tag.BlockSelectedMessage)
+      return Received(MessageGameToEngine.Tag.BlockSelectedMessage)
         .Select(m => m.BlockSelectedMessage.factoryId.ToString("X") + " " + m.BlockSelectedMessage.selected).ToList();
     }
 
     List<SetAllActiveObjectLEDs> Lights() {
-      return _Engine.ReceivedMessages().Where(m => m.GetTag() == MessageGameToEngine.Tag.SetAllActiveObjectLEDs)
-        .Select(m => m.SetAllActiveObjectLEDs).ToList();
+      return Received(MessageGameToEngine.Tag.SetAllActiveObjectLEDs).Select(m => m.SetAllActiveObjectLEDs).ToList();
     }
 
     static SettingsConnectToCube WaitForConnectModal() {
@@ -114,7 +87,7 @@ namespace Cyvavio.Tests.Settings {
     [Fact]
     public void OpeningTurnsTheFeedOnAndAfterItsWaitListsEachSlotsCubes() {
       _Engine.SpareCube = true;
-      StartApp();
+      StartAppWithCubes();
       Transform slots = OpenCubeConnectionSlots();
       Assert.True(RunUntil(() => _Engine.ReceivedMessages().Any(m => m.GetTag() == MessageGameToEngine.Tag.SendAvailableObjects && m.SendAvailableObjects.enable)));
       Assert.True(Dimmer(slots.GetChild(0)).activeSelf);
@@ -138,7 +111,7 @@ namespace Cyvavio.Tests.Settings {
     [Fact]
     public void TappingAnotherCubesLabelSwitchesCubesAndCancelSwitchesBack() {
       _Engine.SpareCube = true;
-      IRobot robot = StartApp();
+      IRobot robot = StartAppWithCubes();
       Transform slot = OpenCubeConnection()[0];
       Tap(Label(slot, kSpare));
       SettingsConnectToCube modal = WaitForConnectModal();
@@ -156,7 +129,7 @@ namespace Cyvavio.Tests.Settings {
     [Fact]
     public void ConfirmKeepsTheNewCubeAndRefreshesTheSlots() {
       _Engine.SpareCube = true;
-      IRobot robot = StartApp();
+      IRobot robot = StartAppWithCubes();
       Transform[] slots = OpenCubeConnection();
       Transform oldLabel = Label(slots[1], kCube1 + 1);
       Tap(Label(slots[0], kSpare));
@@ -177,7 +150,7 @@ namespace Cyvavio.Tests.Settings {
     public void AConnectTheEngineNeverConfirmsTimesOutAndRefreshes() {
       _Engine.SpareCube = true;
       _Engine.IgnoreCubeConnects = true;
-      StartApp();
+      StartAppWithCubes();
       Transform slot = OpenCubeConnection()[0];
       Tap(Label(slot, kSpare));
       float start = Time.time;
@@ -192,7 +165,7 @@ namespace Cyvavio.Tests.Settings {
 
     [Fact]
     public void TappingTheCubeIconFlashesItsLightsThenTurnsThemOffAfterTwoAndAHalfSeconds() {
-      IRobot robot = StartApp();
+      IRobot robot = StartAppWithCubes();
       Transform slot = OpenCubeConnection()[1];
       Tap(slot.Find("CubeButton"));
       float start = Time.time;
@@ -209,7 +182,7 @@ namespace Cyvavio.Tests.Settings {
     public void BatteryPanelShowsEngineVoltageAndCubeLevelsAsHighMediumLow() {
       _Engine.BatteryVoltage = 3.6f;
       _Engine.CubeBatteryLevels = new byte[] { 150, 130, 100 };
-      IRobot robot = StartApp();
+      IRobot robot = StartAppWithCubes();
       int levels = 0;
       RobotEngineManager.Instance.AddCallback<ObjectPowerLevel>(message => levels++);
       var panel = UIManager.CreateUIElement((GameObject)ViewLoader.Load("Views/Settings/SettingsBatteryPanel.json", typeof(GameObject)), UIManager.Instance.transform).transform;
@@ -227,7 +200,7 @@ namespace Cyvavio.Tests.Settings {
     [Fact]
     public void CubeAlertModalShowsFactoryIdStrengthAndIcon() {
       _Engine.SpareCube = true;
-      StartApp();
+      StartAppWithCubes();
       BlockPoolTracker tracker = RobotEngineManager.Instance.BlockPoolTracker;
       tracker.SendAvailableObjects(true);
       Assert.True(RunUntil(() => tracker.GetObject(kSpare) != null));

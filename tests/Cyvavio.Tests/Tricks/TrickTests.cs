@@ -2,47 +2,22 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
 using DataPersistence;
-using UnityEngine;
 using Xunit;
 using Tag = Cyvavio.Cozmo.ExternalInterface.MessageGameToEngine.Tag;
 
 namespace Cyvavio.Tests.Tricks {
   // The C# tricks as the hub starts them, against the engine stand-in on a free loopback port.
-  public class TrickTests : IDisposable {
-    readonly EngineStandIn.Engine _Engine;
+  public class TrickTests : EngineTestBase {
     HardSparkEndedByEngine _Ended;
 
-    public TrickTests() {
-      TestHost.Begin();
-      _Engine = new EngineStandIn.Engine(0);
-      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, "localhost:" + _Engine.EndPoint.Port);
-    }
-
-    public void Dispose() {
-      UnityHost.Reset();
-      _Engine.Dispose();
-      Environment.SetEnvironmentVariable(RobotEngineManager.kEngineAddressSetting, null);
-    }
-
-    static bool RunUntil(Func<bool> done, int maxFrames = 3000) {
-      return UnityHost.RunUntil(() => { Thread.Sleep(2); return done(); }, maxFrames);
-    }
-
     CodeLabCSharpCreator StartTrick(string unlockable, bool sparkedByUser) {
-      RobotEngineManager manager = new GameObject("RobotEngineManager").AddComponent<RobotEngineManager>();
-      Assert.True(RunUntil(() => manager.CurrentRobot != null));
-      HubWorldBase hub = new GameObject("HubWorld").AddComponent<HubWorldBase>();
-      CodeLabCSharpCreator trick = hub.StartCSharpTrick(UnlockablesManager.LoadUnlockableInfo(unlockable), sparkedByUser);
+      StartApp();
+      CodeLabCSharpCreator trick = HubWorldBase.Instance.StartCSharpTrick(UnlockablesManager.LoadUnlockableInfo(unlockable), sparkedByUser);
       trick.OnCozmoCSharpTrickEnded += message => _Ended = message;
       return trick;
-    }
-
-    List<MessageGameToEngine> Received(Tag tag) {
-      return _Engine.ReceivedMessages().Where(m => m.GetTag() == tag).ToList();
     }
 
     List<AnimationTrigger> Animations() {
