@@ -1,11 +1,13 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using Cyvavio.Core.UI.Automation;
 using Cyvavio.Start;
 using UnityEngine;
 using UnityEngine.UI;
 
 namespace Cyvavio.Tests.Automation {
-  // The start objects plus a tagged Button, a tagged Slider and a Text, as a scene would hold them.
+  // The start objects plus the scene of AutomationScene.json: a tagged Button, a tagged Slider and a Text.
   public class AutomationScene {
     public Button Button;
     public Slider Slider;
@@ -15,20 +17,12 @@ namespace Cyvavio.Tests.Automation {
 
     public static AutomationScene Build() {
       Boot.CreateStartObjects();
+      string view = Path.Combine(AppContext.BaseDirectory, "Automation", "AutomationScene.json");
+      GameObject root = (GameObject)UnityEngine.Object.Instantiate(ViewLoader.Load(view, typeof(GameObject)));
       var scene = new AutomationScene();
-      var buttonGo = new GameObject("PlayButton");
-      scene.Button = buttonGo.AddComponent<Button>();
-      var buttonId = buttonGo.AddComponent<AutomationIdComponent>();
-      buttonId.Id = "PlayButton";
-      buttonId.InteractableObj = scene.Button;
-      var sliderGo = new GameObject("Volume");
-      scene.Slider = sliderGo.AddComponent<Slider>();
-      scene.Slider.value = 0.5f;
-      var sliderId = sliderGo.AddComponent<AutomationValueComponent>();
-      sliderId.Id = "Volume";
-      sliderId.ValueBasedObj = scene.Slider;
-      scene.Label = new GameObject("Label").AddComponent<Text>();
-      scene.Label.text = "Ready";
+      scene.Button = root.transform.Find("PlayButton").GetComponent<Button>();
+      scene.Slider = root.transform.Find("Volume").GetComponent<Slider>();
+      scene.Label = root.transform.Find("Label").GetComponent<Text>();
       scene.Button.onClick.AddListener(() => { scene.Clicks++; scene.Label.text = "Clicked"; });
       scene.Slider.onValueChanged.AddListener(v => scene.SliderValues.Add(v));
       return scene;
