@@ -7,7 +7,6 @@ using Newtonsoft.Json;
 using CodeLab;
 using Cozmo.UI;
 using DataPersistence;
-using Cozmo.FreeplayActions;
 using Cozmo.Needs;
 
 /// <summary>

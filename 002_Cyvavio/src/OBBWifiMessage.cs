@@ -2,7 +2,6 @@ using UnityEngine;
 using Cyvavio.UI;
 using UnityEngine.UI;
 using System;
-using Cyvavio.Cozmo.Generated;
 
 /// <summary>
 /// Modal shown while a download waits for Wi-Fi; it polls the supplied check and hides itself, then

@@ -2,7 +2,6 @@ using Cyvavio.Cozmo;
 using UnityEngine;
 using Cozmo.UI;
 using Cyvavio.Assets;
-using Cyvavio.Debug;
 
 namespace CozmoPerforms {
   /// <summary>

@@ -2,15 +2,9 @@ using UnityEngine;
 using Newtonsoft.Json;
 using Cozmo.UI;
 using Cozmo;
-using Cozmo.RobotLost;
-using Cozmo.Quests;
-using Cozmo.ProgressBar;
 using Cozmo.Needs;
 using Cozmo.Needs.UI;
-using Cozmo.CodeLab;
-using Cozmo.HelpFAQs;
 using Cozmo.Util;
-using Cozmo.Upgrades;
 using DataPersistence;
 
 namespace Cozmo.WhatsNew {

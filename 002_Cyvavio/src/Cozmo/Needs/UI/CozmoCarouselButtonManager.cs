@@ -8,7 +8,6 @@ using Cozmo.UI;
 using DG.Tweening;
 using Cyvavio.Assets;
 using System.Collections.Generic;
-using Cyvavio.Cozmo.Generated;
 using Newtonsoft.Json;
 using System.Runtime.Serialization.Formatters;
 

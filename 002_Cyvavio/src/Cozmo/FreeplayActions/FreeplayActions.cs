@@ -1,3 +1,0 @@
-// CodeLabCSharpCreator imports this namespace; none of its types are used, so it stays empty.
-namespace Cozmo.FreeplayActions {
-}

@@ -1,3 +1,0 @@
-// CozmoPerformsTalentDefinitions imports this namespace; none of its types are used, so it stays empty.
-namespace Cyvavio.Debug {
-}
