@@ -7,7 +7,6 @@ namespace DG.Tweening {
 
   public enum RotateMode { Fast, FastBeyond360, WorldAxisAdd, LocalAxisAdd }
 
-  public enum LoopType { Restart, Yoyo, Incremental }
 
   public abstract class Tween {
     internal object Target;

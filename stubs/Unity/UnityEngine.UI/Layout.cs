@@ -100,12 +100,6 @@ namespace UnityEngine.UI {
     }
   }
 
-  public class VerticalLayoutGroup : HorizontalOrVerticalLayoutGroup {
-    public override Vector2 SetLayout() {
-      return Stack(false);
-    }
-  }
-
   public class GridLayoutGroup : LayoutGroup {
     public enum Constraint { Flexible, FixedColumnCount, FixedRowCount }
 

@@ -18,34 +18,6 @@ namespace UnityEngine {
     public RangeAttribute(int min, int max) { this.min = min; this.max = max; }
   }
 
-  [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-  public class HeaderAttribute : PropertyAttribute {
-    public readonly string header;
-    public HeaderAttribute(string header) { this.header = header; }
-  }
-
-  public class TooltipAttribute : PropertyAttribute {
-    public readonly string tooltip;
-    public TooltipAttribute(string tooltip) { this.tooltip = tooltip; }
-  }
-
-  [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-  public class SpaceAttribute : PropertyAttribute {
-    public readonly float height;
-    public SpaceAttribute() { height = 8f; }
-    public SpaceAttribute(float height) { this.height = height; }
-  }
-
-  public class TextAreaAttribute : PropertyAttribute {
-    public TextAreaAttribute() { }
-    public TextAreaAttribute(int minLines, int maxLines) { }
-  }
-
-  public class MultilineAttribute : PropertyAttribute {
-    public MultilineAttribute() { }
-    public MultilineAttribute(int lines) { }
-  }
-
   [AttributeUsage(AttributeTargets.Class)]
   public sealed class ExecuteInEditMode : Attribute { }
 
@@ -57,21 +29,5 @@ namespace UnityEngine {
     public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
     public RequireComponent(Type requiredComponent, Type requiredComponent2) : this(requiredComponent) { m_Type1 = requiredComponent2; }
     public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3) : this(requiredComponent, requiredComponent2) { m_Type2 = requiredComponent3; }
-  }
-
-  [AttributeUsage(AttributeTargets.Class)]
-  public sealed class DisallowMultipleComponent : Attribute { }
-
-  [AttributeUsage(AttributeTargets.Class)]
-  public sealed class AddComponentMenu : Attribute {
-    public AddComponentMenu(string menuName) { }
-    public AddComponentMenu(string menuName, int order) { }
-  }
-
-  [AttributeUsage(AttributeTargets.Class)]
-  public sealed class CreateAssetMenuAttribute : Attribute {
-    public string menuName { get; set; }
-    public string fileName { get; set; }
-    public int order { get; set; }
   }
 }

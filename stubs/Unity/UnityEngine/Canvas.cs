@@ -2,20 +2,7 @@
 using UnityEngine.UI;
 
 namespace UnityEngine {
-  public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
-
   public class Canvas : Behaviour {
-    [SerializeField]
-    private RenderMode m_RenderMode;
-    [SerializeField]
-    private int m_SortingOrder;
-    [SerializeField]
-    private Camera m_Camera;
-
-    public RenderMode renderMode { get { return m_RenderMode; } set { m_RenderMode = value; } }
-    public int sortingOrder { get { return m_SortingOrder; } set { m_SortingOrder = value; } }
-    public Camera worldCamera { get { return m_Camera; } set { m_Camera = value; } }
-
     // Runs the layout of every active canvas now.
     public static void ForceUpdateCanvases() {
       foreach (Canvas canvas in FindObjectsOfType<Canvas>()) {
