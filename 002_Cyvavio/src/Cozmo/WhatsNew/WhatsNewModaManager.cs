@@ -1,5 +1,8 @@
+using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Serialization;
 using Cozmo.UI;
 using Cozmo;
 using Cozmo.Needs;
@@ -42,12 +45,6 @@ namespace Cozmo.WhatsNew {
     Video,
     EmailCollection
   }
-}
-
-namespace Cozmo.WhatsNew {
-  using System.Collections.Generic;
-  using System.IO;
-  using Newtonsoft.Json.Serialization;
 
   /// <summary>
   /// Opens a feature's What's New modal when its dates and determinants pass. The data list and the
