@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
-using Cozmo.Needs;
 using Cozmo.Needs.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -19,10 +18,9 @@ namespace Cyvavio.Tests {
       return UnityHost.PersistentDataPath;
     }
 
-    // The chosen card and the needs manager live for the app's lifetime; each test starts a fresh app.
+    // The chosen card lives for the app's lifetime; each test starts a fresh app.
     static void ResetAppStatics() {
       SetStatic(typeof(CozmoCarouselButtonManager), "_ActiveButtonIndex", -1);
-      SetStatic(typeof(NeedsStateManager), "_Instance", null);
     }
 
     static void SetStatic(Type type, string field, object value) {

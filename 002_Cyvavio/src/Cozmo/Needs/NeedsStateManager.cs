@@ -4,14 +4,14 @@ using Cyvavio.Cozmo.ExternalInterface;
 
 namespace Cozmo.Needs {
   /// <summary>
-  /// Keeps the robot's needs from the engine's NeedsState messages: the latest engine value, and
-  /// the value last shown, which PopLatestEngineValue brings up to date.
+  /// Keeps the robot's needs from the current engine link's NeedsState messages: the latest engine
+  /// value, and the value last shown, which PopLatestEngineValue brings up to date.
   /// </summary>
   public class NeedsStateManager {
     private static NeedsStateManager _Instance;
     public static NeedsStateManager Instance {
       get {
-        if (_Instance == null) {
+        if (_Instance == null || _Instance._Manager != RobotEngineManager.Instance) {
           _Instance = new NeedsStateManager();
         }
         return _Instance;
@@ -23,8 +23,11 @@ namespace Cozmo.Needs {
     private NeedsState _LatestEngineState;
     private Dictionary<NeedId, NeedsValue> _DisplayValues = new Dictionary<NeedId, NeedsValue>();
 
+    private readonly RobotEngineManager _Manager;
+
     public NeedsStateManager() {
-      RobotEngineManager.Instance.AddCallback<NeedsState>(HandleNeedsStateFromEngine);
+      _Manager = RobotEngineManager.Instance;
+      _Manager.AddCallback<NeedsState>(HandleNeedsStateFromEngine);
     }
 
     public void RegisterNeedActionCompleted(NeedsActionId actionId) {
