@@ -14,7 +14,7 @@ namespace Cyvavio.Start {
       new GameObject("Automation").AddComponent<Automation>();
       Object.Instantiate((GameObject)ViewLoader.Load("Views/UIManager.json", typeof(GameObject)));
       new GameObject("RobotEngineManager").AddComponent<RobotEngineManager>();
-      new GameObject("HubWorld").AddComponent<HubWorldBase>();
+      Object.Instantiate((GameObject)ViewLoader.Load("Views/HubWorld.json", typeof(GameObject)));
     }
 
     // Runs frames in real time until Application.Quit or maxFrames; after Quit, lets waiting coroutines

@@ -1,20 +1,38 @@
 using UnityEngine;
+using Cozmo.Needs.UI;
+using Cyvavio.Core.UI.Automation;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
 
 /// <summary>
-/// The hub the app idles in while the robot is in freeplay. It starts the C# tricks: a spark from
-/// the engine (HardSparkStartedByEngine) or StartCSharpTrick for one the user sparked.
+/// The hub the app idles in while the robot is in freeplay. It shows the needs hub at start and
+/// starts the C# tricks: a spark from the engine (HardSparkStartedByEngine) or StartCSharpTrick for
+/// one the user sparked.
 /// </summary>
 public class HubWorldBase : MonoBehaviour {
   public static HubWorldBase Instance { get; private set; }
+
+  [SerializeField]
+  private NeedsHubView _NeedsHubViewPrefab;
+
+  public NeedsHubView NeedsHubView { get; private set; }
 
   private bool _FreeplayActive = true;
   private CodeLabCSharpCreator _CurrentTrick;
 
   private void Awake() {
     Instance = this;
+    Automation.SaveStartTime();
     RobotEngineManager.Instance.AddCallback<HardSparkStartedByEngine>(HandleHardSparkStartedByEngine);
+  }
+
+  private void Start() {
+    NeedsHubView = UIManager.CreateUIElement(_NeedsHubViewPrefab, UIManager.Instance.transform).GetComponent<NeedsHubView>();
+    NeedsHubView.OnShow(HandleNeedsHubShown);
+  }
+
+  private void HandleNeedsHubShown() {
+    Automation.SaveDuration();
   }
 
   private void OnDestroy() {

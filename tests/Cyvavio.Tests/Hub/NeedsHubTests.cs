@@ -2,6 +2,7 @@ using System.Linq;
 using System.Text;
 using Cozmo.Needs;
 using Cozmo.Needs.UI;
+using Cozmo.UI;
 using Cyvavio.AudioMetaData.GameEvent;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
@@ -12,24 +13,16 @@ using UnityEngine.UI;
 using Xunit;
 
 namespace Cyvavio.Tests.Hub {
-  // Issue 8 jobs: the carousel started as NeedsHubView.OnShow starts it, and the play meter widget.
+  // The needs hub shown at start: the carousel and the play meter widget.
   public class NeedsHubTests : EngineTestBase {
     static readonly string[] kCardKinds = { "ActivityMeetCozmoAnimatedCard", "ActivityTricksAnimatedCard", "ActivityGamesAnimatedCard",
       "ActivityFreePlayAnimatedCard", "ActivityExploreModeAnimatedCard", "ActivityCodeLabAnimatedCard", "CozmoPerformsScrollingCardBackground" };
 
-    static GameObject CreateView(string path) {
-      return UIManager.CreateUIElement((GameObject)ViewLoader.Load(path, typeof(GameObject)), UIManager.Instance.transform);
-    }
-
+    // The hub that HubWorldBase shows at start.
     static CozmoCarouselButtonManager StartCarousel() {
       Boot.CreateStartObjects();
-      var carousel = CreateView("Views/NeedsHub/NeedsHubCarousel.json").GetComponent<CozmoCarouselButtonManager>();
-      int done = 0;
-      carousel.Initialize(() => done++);
-      carousel.Initialize(() => done++);
       UnityHost.RunFrames(10);
-      Assert.Equal(1, done);
-      return carousel;
+      return HubWorldBase.Instance.NeedsHubView.CarouselScroll;
     }
 
     static Transform Card(CozmoCarouselButtonManager carousel, int i) {
@@ -107,8 +100,7 @@ namespace Cyvavio.Tests.Hub {
     [Fact]
     public void NeedsLevelChangeFromTheEngineMovesThePlayMeterWithItsSound() {
       StartApp();
-      Image fill = CreateView("Views/NeedsHub/PlayMeterWidget.json").transform.Find("Meter").Find("Fill").GetComponent<Image>();
-      UnityHost.RunFrames(1);
+      Image fill = HubWorldBase.Instance.NeedsHubView.GetComponentInChildren<NeedsMeter>().GetComponentInChildren<Image>();
       Assert.Equal(0f, fill.fillAmount);
       NeedsStateManager.Instance.RegisterNeedActionCompleted(default(NeedsActionId));
       Assert.True(RunUntil(() => fill.fillAmount > 0f));
