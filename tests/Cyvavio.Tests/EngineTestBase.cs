@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Cyvavio.Cozmo.ExternalInterface;
-using Cyvavio.Start;
 using UnityEngine;
 using Xunit;
 
@@ -34,9 +33,9 @@ namespace Cyvavio.Tests {
       RunUntil(() => Time.time >= end);
     }
 
-    // Creates the start objects as the program does and waits for the engine's robot.
+    // Starts the app as the program does and waits for the engine's robot.
     protected static IRobot StartApp() {
-      Boot.CreateStartObjects();
+      TestHost.StartHub();
       Assert.True(RunUntil(() => RobotEngineManager.Instance.CurrentRobot != null));
       return RobotEngineManager.Instance.CurrentRobot;
     }

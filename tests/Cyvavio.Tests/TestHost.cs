@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Reflection;
 using Cozmo.Needs.UI;
+using Cyvavio.Start;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
@@ -25,6 +26,12 @@ namespace Cyvavio.Tests {
 
     static void SetStatic(Type type, string field, object value) {
       type.GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, value);
+    }
+
+    // The start as the program runs it: the start objects and the needs hub shown.
+    public static void StartHub() {
+      Boot.CreateStartObjects();
+      UnityHost.RunFrames(2);
     }
 
     static PointerEventData Pointer() {
