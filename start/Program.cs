@@ -3,7 +3,8 @@ using System.IO;
 using UnityEngine;
 
 namespace Cyvavio.Start {
-  // Does Unity's part: sets persistentDataPath, loads the start objects and runs frames until Quit or the limit.
+  // Does Unity's part: sets persistentDataPath, reads the keyboard from the console, loads the start objects and runs
+  // frames until Quit or the limit.
   public static class Program {
     const int kDefaultMaxFrames = 100000;
 
@@ -18,6 +19,7 @@ namespace Cyvavio.Start {
         }
       }
       UnityHost.PersistentDataPath = data;
+      ConsoleInput.Start(Console.In);
       Boot.CreateStartObjects();
       bool quit = Boot.Run(maxFrames);
       Console.WriteLine(quit ? "Application.Quit after " + Time.frameCount + " frames" : "Frame limit reached");

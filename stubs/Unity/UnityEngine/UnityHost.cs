@@ -54,6 +54,7 @@ namespace UnityEngine {
       Input._Up.Clear();
       Input._Held.Clear();
       OpenedUrls.Clear();
+      ConsoleInput.Reset();
       FrameUpdate = null;
       QuitRequested = false;
       Time.time = Time.unscaledTime = Time.deltaTime = Time.unscaledDeltaTime = 0f;
@@ -84,6 +85,7 @@ namespace UnityEngine {
       Time.deltaTime = DeltaTime * Time.timeScale;
       Time.unscaledTime += DeltaTime;
       Time.time += Time.deltaTime;
+      ConsoleInput.Apply();
       _Behaviours.RemoveAll(b => b._Destroyed);
       var live = _Behaviours.OfType<MonoBehaviour>().ToList();
       foreach (var b in live.Where(b => b._IsOn && !b._Started)) {

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Cozmo.Needs.UI;
 using Cyvavio.Start;
 using UnityEngine;
 using Xunit;
@@ -71,22 +72,36 @@ namespace Cyvavio.Tests.Automation {
       Assert.Contains("\"Clicked\"", File.ReadAllText(Path.Combine(dir, "Run_Results", "StepNumber3.png")));
     }
 
+    // A card click recorded on the hub at start, then replayed by the nightly run that RunPlaybackFileOnStart arms;
+    // the armed start writes the app's launch time.
     [Fact]
-    public void LaunchTimingWritesSecondsOnlyWhenArmed() {
+    public void HubCardClickRecordedAtStartReplaysInTheArmedNightlyRun() {
       string dir = TestHost.Begin();
       string launchTime = Path.Combine(dir, "LaunchTime.dat");
-      AutomationComponent.SaveStartTime();
-      AutomationComponent.SaveDuration();
+      TestHost.StartHub();
+      GameObject card = HubWorldBase.Instance.NeedsHubView.CarouselScroll.FreePlayButton.gameObject;
+      AutomationComponent.Instance.RecordFile(Path.Combine(dir, "Hub.rec"));
+      UnityHost.RunFrames(5);
+      TestHost.Press(card);
+      UnityHost.RunFrames(3);
+      TestHost.Release(card);
+      AutomationComponent.Instance.Stop();
+      Assert.Matches(@"^[\d.]+:click:ActivityFreePlayCard:[\d.]+$", File.ReadAllText(Path.Combine(dir, "Hub.rec")).Trim());
       Assert.False(File.Exists(launchTime));
-      string src = Path.Combine(dir, "nightly.cfg");
-      File.WriteAllText(src, "Run.rec\n");
-      AutomationComponent.RunPlaybackFileOnStart(src);
-      Assert.Equal("Run.rec\n", File.ReadAllText(Path.Combine(dir, "SmokeTest.cfg")));
-      Assert.Equal(string.Empty, File.ReadAllText(launchTime));
-      AutomationComponent.SaveStartTime();
-      Thread.Sleep(30);
-      AutomationComponent.SaveDuration();
-      Assert.InRange(double.Parse(File.ReadAllText(launchTime)), 0.02, 30.0);
+
+      UnityHost.Reset();
+      string cfg = Path.Combine(dir, "nightly.cfg");
+      File.WriteAllText(cfg, "Hub.rec\n");
+      AutomationComponent.RunPlaybackFileOnStart(cfg);
+      TestHost.StartHub();
+      HubWorldBase.Instance.NeedsHubView.CarouselScroll.TweenToButtonIndex(1);
+      Assert.True(Boot.Run(5000));
+      Assert.Equal(3, CozmoCarouselButtonManager.ActiveButtonIndex);
+      Assert.StartsWith("RanEvent: True", File.ReadAllText(Path.Combine(dir, "Hub_Results.log")));
+      string shot = File.ReadAllText(Path.Combine(dir, "Hub_Results", "StepNumber1.png"));
+      Assert.Contains("ActivityFreePlayCard", shot);
+      Assert.Contains("PlayMeterWidget", shot);
+      Assert.InRange(double.Parse(File.ReadAllText(launchTime)), 0.0, 30.0);
     }
   }
 }

@@ -109,5 +109,16 @@ namespace Cyvavio.Tests.Hub {
       Assert.True(RunUntil(() => Received(MessageGameToEngine.Tag.PostAudioEvent)
                                    .Any(m => (uint)m.PostAudioEvent.audioEvent == (uint)Sfx.Nurture_Meter_Up), 500));
     }
+
+    [Fact]
+    public void KeysTypedInTheConsoleRecordThePlayMetersTrickStats() {
+      TestHost.StartHub();
+      var completed = new System.Collections.Generic.List<int>();
+      DataPersistence.DataPersistenceManager.Instance.Data.DefaultProfile.TrickStatistics
+        .GetSparkableThingStat(SparkableThings.CozmoSays).OnCompletedChange += completed.Add;
+      ConsoleInput.Start(new System.IO.StringReader("d\n"));
+      Assert.True(UnityHost.RunUntil(() => { System.Threading.Thread.Sleep(2); return completed.Count > 0; }, 500));
+      Assert.Equal(new[] { 1 }, completed);
+    }
   }
 }

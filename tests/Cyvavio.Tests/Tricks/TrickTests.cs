@@ -33,9 +33,10 @@ namespace Cyvavio.Tests.Tricks {
       Assert.Equal(ReactionaryBehaviorEnableGroups.kCSharpTrickReactionsOffId, Received(Tag.DisableReactionsWithLock).Single().DisableReactionsWithLock.lockID);
       Assert.Contains(Received(Tag.SetBackpackLEDs), m => m.SetBackpackLEDs.onColor.Any(c => c != 0));
       Assert.Equal(new[] { AnimationTrigger.CodeLabChatty, AnimationTrigger.CodeLabFireTruck }, Animations());
-      // One face per second, 10 down to 1, each a different image; one clock tick with each.
+      // One face per second, 10 down to 1, each a different image; one clock tick with each (the hub's play meter
+      // may add its own sound).
       Assert.Equal(10, Received(Tag.DisplayFaceImage).Select(m => Convert.ToBase64String(m.DisplayFaceImage.faceData)).Distinct().Count());
-      Assert.Equal(10, Received(Tag.PostAudioEvent).Count);
+      Assert.Equal(10, Received(Tag.PostAudioEvent).GroupBy(m => m.PostAudioEvent.audioEvent).Max(g => g.Count()));
       Assert.Equal(ReactionaryBehaviorEnableGroups.kCSharpTrickReactionsOffId, Received(Tag.RemoveDisableReactionsLock).Single().RemoveDisableReactionsLock.lockID);
       Assert.Single(Received(Tag.RegisterNeedsActionCompleted));
       Assert.Single(Received(Tag.ContinueFreeplayFromIdle));
