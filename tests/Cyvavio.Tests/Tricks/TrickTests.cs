@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Cyvavio.AudioMetaData.GameEvent;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
 using DataPersistence;
@@ -35,7 +36,8 @@ namespace Cyvavio.Tests.Tricks {
       Assert.Equal(new[] { AnimationTrigger.CodeLabChatty, AnimationTrigger.CodeLabFireTruck }, Animations());
       // One face per second, 10 down to 1, each a different image; one clock tick with each.
       Assert.Equal(10, Received(Tag.DisplayFaceImage).Select(m => Convert.ToBase64String(m.DisplayFaceImage.faceData)).Distinct().Count());
-      Assert.Equal(10, Received(Tag.PostAudioEvent).Count);
+      // The hub's play meter may also sound as the trick's needs action lands.
+      Assert.Equal(10, Received(Tag.PostAudioEvent).Count(m => (uint)m.PostAudioEvent.audioEvent != (uint)Sfx.Nurture_Meter_Up));
       Assert.Equal(ReactionaryBehaviorEnableGroups.kCSharpTrickReactionsOffId, Received(Tag.RemoveDisableReactionsLock).Single().RemoveDisableReactionsLock.lockID);
       Assert.Single(Received(Tag.RegisterNeedsActionCompleted));
       Assert.Single(Received(Tag.ContinueFreeplayFromIdle));
