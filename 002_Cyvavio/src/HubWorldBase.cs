@@ -1,5 +1,6 @@
 using UnityEngine;
 using Cozmo.Needs.UI;
+using Cozmo.WhatsNew;
 using Cyvavio.Core.UI.Automation;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
@@ -33,6 +34,7 @@ public class HubWorldBase : MonoBehaviour {
 
   private void HandleNeedsHubShown() {
     Automation.SaveDuration();
+    WhatsNewModalManager.Instance.ShowDueWhatsNewModals();
   }
 
   private void OnDestroy() {

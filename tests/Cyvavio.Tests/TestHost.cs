@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Reflection;
 using Cozmo.Needs.UI;
+using Cozmo.WhatsNew;
 using Cyvavio.Start;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -32,6 +33,13 @@ namespace Cyvavio.Tests {
     public static void StartHub() {
       Boot.CreateStartObjects();
       UnityHost.RunFrames(2);
+      // The What's New modals due at start, closed as a user would.
+      UnityHost.RunUntil(() => {
+        foreach (BaseWhatsNewModal modal in UnityEngine.Object.FindObjectsOfType<BaseWhatsNewModal>()) {
+          modal.HandleUserClose();
+        }
+        return !UIManager.Instance.AreAnyModalsOpen;
+      }, 300);
     }
 
     static PointerEventData Pointer() {

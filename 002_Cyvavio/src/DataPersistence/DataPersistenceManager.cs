@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using Newtonsoft.Json;
 using UnityEngine;
@@ -53,6 +54,7 @@ namespace DataPersistence {
     public Inventory Inventory = new Inventory();
     public SparkableThingStatistics TrickStatistics = new SparkableThingStatistics();
     public bool IsEmailCollected;
+    public Dictionary<string, Date> WhatsNewFeaturesSeen = new Dictionary<string, Date>();
   }
 
   public class DeviceSettings {

@@ -6,7 +6,6 @@ using Cozmo.UI;
 using Cyvavio.AudioMetaData.GameEvent;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
-using Cyvavio.Start;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -20,7 +19,7 @@ namespace Cyvavio.Tests.Hub {
 
     // The hub that HubWorldBase shows at start.
     static CozmoCarouselButtonManager StartCarousel() {
-      Boot.CreateStartObjects();
+      TestHost.StartHub();
       UnityHost.RunFrames(10);
       return HubWorldBase.Instance.NeedsHubView.CarouselScroll;
     }

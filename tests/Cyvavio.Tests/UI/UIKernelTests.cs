@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Cozmo.Needs.Sparks.UI;
 using Cozmo.UI;
-using Cyvavio.Start;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using Xunit;
@@ -12,7 +11,7 @@ namespace Cyvavio.Tests.UI {
     // Starts the app as the start program does; returns the toast prefab a spark cell holds.
     static ToastModal StartApp() {
       TestHost.Begin();
-      Boot.CreateStartObjects();
+      TestHost.StartHub();
       return ((SparkCellAsset)ViewLoader.Load("Views/SparkCell.json", typeof(SparkCellAsset))).ToastModalPrefab;
     }
 
@@ -28,6 +27,7 @@ namespace Cyvavio.Tests.UI {
     [Fact]
     public void ToastShowsItsTextSlidesInAndClosesAfterFiveSeconds() {
       ToastModal prefab = StartApp();
+      float start = Time.time;
       ToastModal toast = null;
       UIManager.OpenModal(prefab, new ModalPriorityData(), m => {
         toast = (ToastModal)m;
@@ -39,7 +39,7 @@ namespace Cyvavio.Tests.UI {
       UnityHost.RunFrames(15);
       Assert.Equal(0f, anchor.anchoredPosition.y, 3);
       Assert.True(UnityHost.RunUntil(() => !UIManager.Instance.AreAnyModalsOpen, 300));
-      Assert.InRange(Time.time, 5f, 5.6f);
+      Assert.InRange(Time.time - start, 5f, 5.6f);
       Assert.True(toast == null);
     }
 
@@ -97,12 +97,13 @@ namespace Cyvavio.Tests.UI {
     [Fact]
     public void ImageFadeInOutFadesItsImageOutAndBackIn() {
       StartApp();
+      float start = Time.time;
       var image = CreateWidget("ImageFadeInOut").GetComponent<CozmoImage>();
       Assert.True(UnityHost.RunUntil(() => image.color.a == 0f, 60));
-      Assert.InRange(Time.time, 1f, 1.6f);
+      Assert.InRange(Time.time - start, 1f, 1.6f);
       UnityHost.RunFrames(1);
       Assert.True(UnityHost.RunUntil(() => image.color.a == 1f, 60));
-      Assert.InRange(Time.time, 2f, 3.1f);
+      Assert.InRange(Time.time - start, 2f, 3.1f);
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Threading;
 using Cozmo.UI;
@@ -5,6 +6,7 @@ using Cozmo.WhatsNew;
 using Cyvavio.Start;
 using DataPersistence;
 using EmailService;
+using Newtonsoft.Json;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Video;
@@ -13,15 +15,22 @@ using Xunit;
 namespace Cyvavio.Tests.WhatsNew {
   // Issue 11 jobs: What's New modals opened from the shipped data and views.
   public class WhatsNewTests {
-    static void StartApp() {
-      TestHost.Begin();
-      Boot.CreateStartObjects();
+    static readonly string[] kFeatures = { "NewTricksNote", "FrenchTricksNote", "CodeLabFireTruck", "CozmoPerformsPromo", "CozmoPerformsVideo", "EmailSignUp" };
+
+    // Starts the app from a profile where every feature but the given ones has been seen.
+    static void StartApp(params string[] unseen) {
       WhatsNewModalManager.DeepLink = null;
-      DataPersistenceManager.Instance.Data.DefaultProfile.IsEmailCollected = false;
+      foreach (string featureId in kFeatures.Except(unseen)) {
+        DataPersistenceManager.Instance.Data.DefaultProfile.WhatsNewFeaturesSeen[featureId] = DataPersistenceManager.Today;
+      }
+      Boot.CreateStartObjects();
+      UnityHost.RunFrames(2);
     }
 
+    // The feature's modal as it opens at start.
     static T Show<T>(string featureId) where T : BaseWhatsNewModal {
-      WhatsNewModalManager.Instance.ShowWhatsNewModal(featureId);
+      TestHost.Begin();
+      StartApp(featureId);
       return Object.FindObjectsOfType<T>().SingleOrDefault();
     }
 
@@ -86,10 +95,32 @@ namespace Cyvavio.Tests.WhatsNew {
 
     [Fact]
     public void FeatureWhoseDeterminantFailsOpensNothing() {
-      StartApp();
-      Assert.Null(Show<BaseWhatsNewModal>("FrenchTricksNote"));
+      TestHost.Begin();
       DataPersistenceManager.Instance.Data.DefaultProfile.IsEmailCollected = true;
-      Assert.Null(Show<BaseWhatsNewModal>("EmailSignUp"));
+      StartApp("FrenchTricksNote", "EmailSignUp");
+      Assert.False(UIManager.Instance.AreAnyModalsOpen);
+    }
+
+    [Fact]
+    public void DueModalsOpenOneAfterAnotherAtStartAndSeenOnesNotAgain() {
+      string data = TestHost.Begin();
+      Boot.CreateStartObjects();
+      int closed = 0;
+      Assert.True(UnityHost.RunUntil(() => {
+        BaseWhatsNewModal[] open = Object.FindObjectsOfType<BaseWhatsNewModal>();
+        Assert.True(open.Length <= 1);
+        if (open.Length == 1 && !open[0].IsAnimating) {
+          Click(open[0], "CloseButton");
+          closed++;
+        }
+        return closed == 5 && !UIManager.Instance.AreAnyModalsOpen;
+      }, 300));
+      SaveData saved = JsonConvert.DeserializeObject<SaveData>(File.ReadAllText(Path.Combine(data, "SaveData.json")));
+      Assert.Equal(new[] { "NewTricksNote", "CodeLabFireTruck", "EmailSignUp", "CozmoPerformsPromo", "CozmoPerformsVideo" }, saved.DefaultProfile.WhatsNewFeaturesSeen.Keys);
+      Assert.All(saved.DefaultProfile.WhatsNewFeaturesSeen.Values, date => Assert.Equal(DataPersistenceManager.Today, date));
+      UnityHost.Reset();
+      Boot.CreateStartObjects();
+      UnityHost.RunFrames(30);
       Assert.False(UIManager.Instance.AreAnyModalsOpen);
     }
 

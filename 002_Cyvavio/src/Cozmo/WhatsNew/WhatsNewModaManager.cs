@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
@@ -77,6 +78,7 @@ namespace Cozmo.WhatsNew {
 
     private readonly List<BaseWhatsNewData> _WhatsNewData;
     private readonly List<WhatsNewModalPrefabData> _PrefabData;
+    private Queue<BaseWhatsNewData> _DueData;
 
     private WhatsNewModalManager() {
       // Fields of [Serializable] types are read like Unity does, so GameObjectDataLink's private ones fill.
@@ -98,8 +100,48 @@ namespace Cozmo.WhatsNew {
         Log("WhatsNewModalManager.ShowWhatsNewModal Nothing to show for Feature Id : " + featureId);
         return;
       }
+      LoadModal(data, null);
+    }
+
+    /// <summary>
+    /// Opens the due modals not seen yet, by start date and then type, each once the last one closes.
+    /// </summary>
+    public void ShowDueWhatsNewModals() {
+      Dictionary<string, Date> seen = DataPersistenceManager.Instance.Data.DefaultProfile.WhatsNewFeaturesSeen;
+      _DueData = new Queue<BaseWhatsNewData>(_WhatsNewData.Where(x => IsDataActive(x) && !seen.ContainsKey(x.FeatureID))
+        .OrderBy(x => x, Comparer<BaseWhatsNewData>.Create(BaseWhatsNewData.CompareDataByStartDate))
+        .ThenBy(x => x, Comparer<BaseWhatsNewData>.Create(BaseWhatsNewData.CompareDataByType)));
+      ShowNextDueModal();
+    }
+
+    private void ShowNextDueModal() {
+      if (_DueData.Count > 0) {
+        LoadModal(_DueData.Dequeue(), HandleDueModalLoaded);
+      }
+    }
+
+    private void LoadModal(BaseWhatsNewData data, WhatsNewModalLoader.WhatsNewModalLoadedHandler handler) {
       WhatsNewModalPrefabData prefabData = _PrefabData.Find(x => x.Type == data.ModalType);
-      new WhatsNewModalLoader(prefabData != null ? prefabData.PrefabData : null, data, null).LoadWhatsNewModal();
+      new WhatsNewModalLoader(prefabData != null ? prefabData.PrefabData : null, data, handler).LoadWhatsNewModal();
+    }
+
+    private void HandleDueModalLoaded(WhatsNewModalLoader loader, BaseWhatsNewModal whatsNewModal) {
+      if (whatsNewModal == null) {
+        ShowNextDueModal();
+      }
+      else {
+        whatsNewModal.OnWhatsNewModalClosed += (modal, dateOpened) => HandleWhatsNewModalClosed(loader.WhatsNewData, dateOpened);
+      }
+    }
+
+    /// <summary>
+    /// Keeps the feature as seen in the saved profile, then opens the next due modal.
+    /// </summary>
+    private void HandleWhatsNewModalClosed(BaseWhatsNewData data, Date dateOpened) {
+      Log("WhatsNewModalManager.HandleWhatsNewModalClosed Seen Feature Id : " + data.FeatureID);
+      DataPersistenceManager.Instance.Data.DefaultProfile.WhatsNewFeaturesSeen[data.FeatureID] = dateOpened;
+      DataPersistenceManager.Instance.Save();
+      ShowNextDueModal();
     }
 
     private static bool IsDataActive(BaseWhatsNewData data) {
