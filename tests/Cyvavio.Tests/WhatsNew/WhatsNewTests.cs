@@ -72,7 +72,6 @@ namespace Cyvavio.Tests.WhatsNew {
     [InlineData("CozmoPerformsVideo", "VideoWhatsNewModal", "New Game", 0f, 153 / 255f, 153 / 255f)]
     [InlineData("EmailSignUp", "EmailCollectionWhatsNewModal", "Stay in Touch", 51 / 255f, 102 / 255f, 1f)]
     public void FeatureWhoseDatesAndDeterminantsPassOpensItsModal(string featureId, string modalType, string title, float r, float g, float b) {
-      StartApp();
       BaseWhatsNewModal modal = Show<BaseWhatsNewModal>(featureId);
       Assert.Equal(modalType, modal.GetType().Name);
       Assert.Equal(title, Text(modal, "Title"));
@@ -83,7 +82,6 @@ namespace Cyvavio.Tests.WhatsNew {
 
     [Fact]
     public void PromotionalModalShowsItsTextsAndButtonColours() {
-      StartApp();
       PromotionalWhatsNewModal modal = Show<PromotionalWhatsNewModal>("CozmoPerformsPromo");
       Assert.Equal("New Game", Text(modal, "ModalTitle"));
       Assert.Equal("Put on a show: pick Cozmo's talents and play them in order.", Text(modal, "Description"));
@@ -126,7 +124,6 @@ namespace Cyvavio.Tests.WhatsNew {
 
     [Fact]
     public void CodeLabButtonStoresTheDeepLinkRaisesMainButtonAndCloses() {
-      StartApp();
       CodeLabWhatsNewModal modal = Show<CodeLabWhatsNewModal>("CodeLabFireTruck");
       bool mainPressed = false;
       modal.OnMainButtonPressed += () => mainPressed = true;
@@ -139,7 +136,6 @@ namespace Cyvavio.Tests.WhatsNew {
 
     [Fact]
     public void VideoModalPlaysItsVideoThenClosesAndTriggersTheNextPopup() {
-      StartApp();
       VideoWhatsNewModal modal = Show<VideoWhatsNewModal>("CozmoPerformsVideo");
       Click(modal, "ColoredButton");
       ShowCozmoVideo video = modal.GetComponentInChildren<ShowCozmoVideo>();
@@ -161,13 +157,15 @@ namespace Cyvavio.Tests.WhatsNew {
 
     [Fact]
     public void ValidEmailIsPostedToTheSubscribeServiceAndMarksTheProfile() {
-      StartApp();
       using (SubscribeService service = new SubscribeService("localhost", 0)) {
         WWW.UrlMap["https://www.robotmaker.example"] = service.BaseUrl;
         EmailCollectionWhatsNewModal modal = Show<EmailCollectionWhatsNewModal>("EmailSignUp");
         TMP_InputField field = modal.GetComponentInChildren<TMP_InputField>();
         Assert.Equal("Enter your email", field.text);
-        field.text = "player@robotmaker.example";
+        TestHost.Press(field.gameObject);
+        TestHost.Release(field.gameObject);
+        ConsoleInput.Start(new System.IO.StringReader("player@robotmaker.example\n"));
+        Assert.True(UnityHost.RunUntil(() => { Thread.Sleep(2); return field.text == "player@robotmaker.example"; }, 500));
         Click(modal, "ColoredButton");
         PlayerProfile profile = DataPersistenceManager.Instance.Data.DefaultProfile;
         Assert.True(UnityHost.RunUntil(() => { Thread.Sleep(5); return profile.IsEmailCollected; }, 1000));
@@ -183,7 +181,6 @@ namespace Cyvavio.Tests.WhatsNew {
 
     [Fact]
     public void InvalidEmailShowsAsInvalidAndSendsNothing() {
-      StartApp();
       using (SubscribeService service = new SubscribeService("localhost", 0)) {
         WWW.UrlMap["https://www.robotmaker.example"] = service.BaseUrl;
         EmailCollectionWhatsNewModal modal = Show<EmailCollectionWhatsNewModal>("EmailSignUp");
