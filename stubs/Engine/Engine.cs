@@ -57,6 +57,9 @@ namespace EngineStandIn {
     /// <summary>Actions playing this animation trigger complete with a failure.</summary>
     public AnimationTrigger? FailAnimationTrigger { get; set; }
 
+    /// <summary>Once the robot is connected, the engine sparks this trick (HardSparkStartedByEngine).</summary>
+    public UnlockId? Spark { get; set; }
+
     public Action<string> Log { get; set; }
 
     /// <summary>A fourth cube, of the first cube's type, is nearby and not connected.</summary>
@@ -199,6 +202,10 @@ namespace EngineStandIn {
       }
       Send(new BlockPoolDataMessage().Initialize(1, blocks));
       Write("robot connected with " + kCubeTypes.Length + " cubes");
+      if (Spark.HasValue) {
+        Send(new HardSparkStartedByEngine().Initialize(Spark.Value));
+        Write("sparked " + Spark.Value);
+      }
       if (_StateTimer == null) {
         _StateTimer = new Timer(_ => SendState(), null, 0, kStatePeriodMs);
       }

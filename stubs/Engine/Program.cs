@@ -8,22 +8,25 @@ namespace EngineStandIn {
     /// <summary>
     /// Options: --port N (default RobotEngineManager.kDefaultEnginePort), --fail-animation-trigger
     /// NAME (that trigger's actions fail), --seconds N (stop after N seconds; default: run until
-    /// Ctrl-C).
+    /// Ctrl-C), --spark UNLOCKID (spark that trick once the robot is connected).
     /// </summary>
     public static int Main(string[] args) {
       int port = RobotEngineManager.kDefaultEnginePort;
       int seconds = Timeout.Infinite;
       AnimationTrigger? failTrigger = null;
+      UnlockId? spark = null;
       for (int i = 0; i + 1 < args.Length; i += 2) {
         switch (args[i]) {
           case "--port": port = int.Parse(args[i + 1]); break;
           case "--seconds": seconds = int.Parse(args[i + 1]) * 1000; break;
           case "--fail-animation-trigger": failTrigger = Enum.Parse<AnimationTrigger>(args[i + 1]); break;
+          case "--spark": spark = Enum.Parse<UnlockId>(args[i + 1]); break;
           default: Console.Error.WriteLine("unknown option " + args[i]); return 1;
         }
       }
       using (Engine engine = new Engine(port)) {
         engine.FailAnimationTrigger = failTrigger;
+        engine.Spark = spark;
         engine.Log = Console.WriteLine;
         Console.WriteLine("Engine stand-in listening on " + engine.EndPoint);
         ManualResetEvent stop = new ManualResetEvent(false);
