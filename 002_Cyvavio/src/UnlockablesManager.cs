@@ -47,6 +47,13 @@ public class UnlockablesManager {
   }
 
   /// <summary>
+  /// The tricks the app runs itself: those whose AppSparkableData is a CodeLabCSharpData.
+  /// </summary>
+  public List<UnlockableInfo> GetCSharpTricks() {
+    return _UnlockableInfoList.FindAll(x => x.AppSparkableData is CodeLabCSharpData);
+  }
+
+  /// <summary>
   /// No unlockable ships an OS limit, so every known one is supported.
   /// </summary>
   public bool IsOSSupported(UnlockableInfo info) {

@@ -2,22 +2,37 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Cozmo.Needs.Sparks.UI;
+using Cyvavio.AudioMetaData.GameEvent;
+using Cyvavio.Core.UI.Automation;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
 using DataPersistence;
+using UnityEngine;
 using Xunit;
 using Tag = Cyvavio.Cozmo.ExternalInterface.MessageGameToEngine.Tag;
 
 namespace Cyvavio.Tests.Tricks {
-  // The C# tricks as the hub starts them, against the engine stand-in on a free loopback port.
+  // The C# tricks as the program starts them (a spark cell of the Sparks view, or the engine's spark), against the engine stand-in on a free loopback port.
   public class TrickTests : EngineTestBase {
-    HardSparkEndedByEngine _Ended;
+    Inventory _Inventory;
 
-    CodeLabCSharpCreator StartTrick(string unlockable, bool sparkedByUser) {
+    // The app started as the program does, then the hub's play button opens the Sparks view.
+    void OpenSparksView(int sparks) {
       StartApp();
-      CodeLabCSharpCreator trick = HubWorldBase.Instance.StartCSharpTrick(UnlockablesManager.LoadUnlockableInfo(unlockable), sparkedByUser);
-      trick.OnCozmoCSharpTrickEnded += message => _Ended = message;
-      return trick;
+      _Inventory = DataPersistenceManager.Instance.Data.DefaultProfile.Inventory;
+      _Inventory.AddItemAmount("spark", sparks);
+      Click(HubWorldBase.Instance.NeedsHubView.PlayButton.gameObject);
+    }
+
+    static void Click(GameObject go) {
+      TestHost.Press(go);
+      TestHost.Release(go);
+      UnityHost.RunFrames(1);
+    }
+
+    static CodeLabCSharpCreator Trick() {
+      return HubWorldBase.Instance.GetComponent<CodeLabCSharpCreator>();
     }
 
     List<AnimationTrigger> Animations() {
@@ -26,16 +41,19 @@ namespace Cyvavio.Tests.Tricks {
     }
 
     [Fact]
-    public void FireTruckCountsDownThenEndsWithSuccess() {
-      StartTrick("FireTruckAlarm", true);
-      Assert.True(RunUntil(() => _Ended != null));
-      Assert.True(_Ended.success);
+    public void SparkCellTakesTheCostAndTheFireTruckCountsDownOnTheEngineToItsEnd() {
+      OpenSparksView(4);
+      Click(UnityEngine.Object.FindObjectsOfType<AutomationIdComponent>().First(a => a.Id == "spark_cell_FireTruckAlarm").gameObject);
+      Assert.Equal(1, _Inventory.GetItemAmount("spark"));
+      Assert.True(Trick().SparkedByUser);
+      Assert.True(RunUntil(() => Trick() == null));
       Assert.Equal(ReactionaryBehaviorEnableGroups.kCSharpTrickReactionsOffId, Received(Tag.DisableReactionsWithLock).Single().DisableReactionsWithLock.lockID);
       Assert.Contains(Received(Tag.SetBackpackLEDs), m => m.SetBackpackLEDs.onColor.Any(c => c != 0));
       Assert.Equal(new[] { AnimationTrigger.CodeLabChatty, AnimationTrigger.CodeLabFireTruck }, Animations());
-      // One face per second, 10 down to 1, each a different image; one clock tick with each.
+      // One face per second, 10 down to 1, each a different image; one clock tick with each (the
+      // play meter's sound may follow the end).
       Assert.Equal(10, Received(Tag.DisplayFaceImage).Select(m => Convert.ToBase64String(m.DisplayFaceImage.faceData)).Distinct().Count());
-      Assert.Equal(10, Received(Tag.PostAudioEvent).Count);
+      Assert.Equal(10, Received(Tag.PostAudioEvent).Count(m => (uint)m.PostAudioEvent.audioEvent != (uint)Sfx.Nurture_Meter_Up));
       Assert.Equal(ReactionaryBehaviorEnableGroups.kCSharpTrickReactionsOffId, Received(Tag.RemoveDisableReactionsLock).Single().RemoveDisableReactionsLock.lockID);
       Assert.Single(Received(Tag.RegisterNeedsActionCompleted));
       Assert.Single(Received(Tag.ContinueFreeplayFromIdle));
@@ -44,15 +62,15 @@ namespace Cyvavio.Tests.Tricks {
     [Fact]
     public void FailedAnimationTakesTheExecutionFailedPath() {
       _Engine.FailAnimationTrigger = AnimationTrigger.CodeLabFireTruck;
+      _Engine.Spark = UnlockId.FireTruckAlarm;
       TextWriter console = Console.Out;
       StringWriter log = new StringWriter();
       Console.SetOut(log);
       try {
-        CodeLabCSharpCreator trick = StartTrick("FireTruckAlarm", true);
+        StartApp();
         Assert.True(RunUntil(() => log.ToString().Contains("meta.upgrade_replay_fail")));
-        RunUntil(() => _Ended != null, 100);
-        Assert.Null(_Ended);
-        Assert.True(trick.IsPlaying);
+        UnityHost.RunFrames(100);
+        Assert.True(Trick().IsPlaying);
         Assert.Empty(Received(Tag.RemoveDisableReactionsLock));
       }
       finally {
@@ -62,28 +80,26 @@ namespace Cyvavio.Tests.Tricks {
 
     [Fact]
     public void GuessTheNumberRunsItsProgramToTheEnd() {
-      CodeLabCSharpCreator trick = StartTrick("GuessTheNumber", true);
+      OpenSparksView(3);
+      Click(UnityEngine.Object.FindObjectsOfType<SparkCellAsset>().First(c => c.TrickTitleText.text == "Guess the Number").SparksButton.gameObject);
+      CodeLabCSharpCreator trick = Trick();
       Assert.True(RunUntil(() => trick._ActiveBlockQueues.Count == 0 && Animations().Count == 2));
       Assert.Equal(new[] { AnimationTrigger.CodeLabThinking, AnimationTrigger.CodeLabWin }, Animations());
       Assert.Single(Received(Tag.DisplayFaceImage));
       Assert.Equal(2, Received(Tag.PostAudioEvent).Count);
-      Assert.Null(_Ended);
+      Assert.True(trick.IsPlaying);
     }
 
     [Fact]
-    public void SparkRewardAddsSparksWhenItsRollSucceeds() {
-      Inventory inventory = DataPersistenceManager.Instance.Data.DefaultProfile.Inventory;
-      string sparkId = GenericRewardsConfig.Instance.SparkID;
-      inventory.Items.Remove(sparkId);
-      // An automatic run rewards on success; with no sparks the roll always succeeds.
-      CodeLabCSharpCreator trick = StartTrick("FireTruckAlarm", false);
-      Assert.True(RunUntil(() => _Ended != null));
-      Assert.Equal(5, inventory.GetItemAmount(sparkId));
-      // From 1000 sparks on the chance is 0.1; this seed rolls above it.
-      inventory.AddItemAmount(sparkId, 995);
-      UnityEngine.Random.InitState(1);
-      Assert.False(trick.HandleCSharpSparkReward());
-      Assert.Equal(1000, inventory.GetItemAmount(sparkId));
+    public void EngineSparkedTrickRunsFromTheStartToItsEndAndHandsFreeplayBack() {
+      _Engine.Spark = UnlockId.FireTruckAlarm;
+      StartApp();
+      Assert.True(RunUntil(() => Received(Tag.ContinueFreeplayFromIdle).Count == 1));
+      Assert.Equal(new[] { AnimationTrigger.CodeLabChatty, AnimationTrigger.CodeLabFireTruck }, Animations());
+      Assert.Single(Received(Tag.RegisterNeedsActionCompleted));
+      // An engine-sparked success rewards sparks; with none the roll always succeeds.
+      Assert.True(RunUntil(() => Trick() == null));
+      Assert.Equal(5, DataPersistenceManager.Instance.Data.DefaultProfile.Inventory.GetItemAmount("spark"));
     }
   }
 }

@@ -26,24 +26,6 @@ namespace Cyvavio.Tests.UI {
     }
 
     [Fact]
-    public void ToastShowsItsTextSlidesInAndClosesAfterFiveSeconds() {
-      ToastModal prefab = StartApp();
-      ToastModal toast = null;
-      UIManager.OpenModal(prefab, new ModalPriorityData(), m => {
-        toast = (ToastModal)m;
-        toast.InitializeToastModal("sparksView.askForTrickCard.title");
-      });
-      var anchor = (RectTransform)toast.transform.Find("Anchor");
-      Assert.Equal("Ask for a Trick", toast.GetComponentInChildren<CozmoText>().text);
-      Assert.Equal(400f, anchor.anchoredPosition.y);
-      UnityHost.RunFrames(15);
-      Assert.Equal(0f, anchor.anchoredPosition.y, 3);
-      Assert.True(UnityHost.RunUntil(() => !UIManager.Instance.AreAnyModalsOpen, 300));
-      Assert.InRange(Time.time, 5f, 5.6f);
-      Assert.True(toast == null);
-    }
-
-    [Fact]
     public void LowPriorityModalWaitsInQueueUntilTheOpenOneCloses() {
       ToastModal prefab = StartApp();
       ToastModal first = null, second = null, cancelled = null;

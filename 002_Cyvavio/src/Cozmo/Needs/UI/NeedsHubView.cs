@@ -1,4 +1,5 @@
 using System;
+using Cozmo.Needs.Sparks.UI;
 using Cozmo.UI;
 using Cyvavio.Assets;
 using UnityEngine;
@@ -11,6 +12,7 @@ namespace Cozmo.Needs.UI {
   /// </summary>
   public class NeedsHubView : MonoBehaviour, INeedsHubView {
     private const string kNeedsHubAssetBundleName = "needs_hub_view";
+    private const string kDasEventViewController = "needs_hub_view";
 
     [SerializeField]
     private CozmoImage _OnboardingBlockoutImage;
@@ -28,6 +30,8 @@ namespace Cozmo.Needs.UI {
     private CozmoButton _RepairButton;
     [SerializeField]
     private CozmoCarouselButtonManager _CarouselScroll;
+    [SerializeField]
+    private SparksView _SparksViewPrefab;
 
     public CozmoImage OnboardingBlockoutImage { get { return _OnboardingBlockoutImage; } }
     public CozmoImage NavBackgroundImage { get { return _NavBackgroundImage; } }
@@ -44,9 +48,20 @@ namespace Cozmo.Needs.UI {
     /// Shows the hub; shown is called once the carousel is built.
     /// </summary>
     public void OnShow(Action shown) {
+      _PlayButton.Initialize(HandleOpenSparksView, "play_button", kDasEventViewController);
       AssetBundleManager.Instance.LoadAssetBundleAsync(kNeedsHubAssetBundleName, (bool success) => {
-        _CarouselScroll.Initialize(shown);
+        _CarouselScroll.Initialize(() => {
+          TricksButton.Initialize(HandleOpenSparksView, "tricks_button", kDasEventViewController);
+          shown();
+        });
       });
+    }
+
+    /// <summary>
+    /// The play button and the carousel's Tricks card open the Sparks view.
+    /// </summary>
+    private void HandleOpenSparksView() {
+      UIManager.OpenModal(_SparksViewPrefab, new ModalPriorityData(), null);
     }
 
     public void OnboardingSkipped() {
