@@ -150,6 +150,9 @@ namespace EngineStandIn {
           ConnectRobot();
           break;
         case MessageGameToEngine.Tag.QueueSingleAction:
+          RobotActionUnion action = message.QueueSingleAction.action;
+          Write("action " + message.QueueSingleAction.idTag + " queued: " + action.GetTag()
+                + (action.GetTag() == RobotActionUnion.Tag.playAnimationTrigger ? " " + action.playAnimationTrigger.trigger : ""));
           QueueAction(message.QueueSingleAction.idTag, Fails(message.QueueSingleAction.action));
           break;
         case MessageGameToEngine.Tag.QueueCompoundAction:
@@ -187,6 +190,7 @@ namespace EngineStandIn {
               && !(IgnoreCubeConnects && message.BlockSelectedMessage.selected)) {
             _CubeConnected[cube] = message.BlockSelectedMessage.selected;
             SendCubeConnection(cube);
+            Write("cube " + FactoryID(cube).ToString("X") + (_CubeConnected[cube] ? " connected" : " disconnected"));
           }
           break;
       }

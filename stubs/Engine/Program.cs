@@ -8,25 +8,29 @@ namespace EngineStandIn {
     /// <summary>
     /// Options: --port N (default RobotEngineManager.kDefaultEnginePort), --fail-animation-trigger
     /// NAME (that trigger's actions fail), --seconds N (stop after N seconds; default: run until
-    /// Ctrl-C), --spark UNLOCKID (spark that trick once the robot is connected).
+    /// Ctrl-C), --spark UNLOCKID (spark that trick once the robot is connected), --spare-cube (a
+    /// fourth cube, of the first cube's type, nearby).
     /// </summary>
     public static int Main(string[] args) {
       int port = RobotEngineManager.kDefaultEnginePort;
       int seconds = Timeout.Infinite;
       AnimationTrigger? failTrigger = null;
       UnlockId? spark = null;
-      for (int i = 0; i + 1 < args.Length; i += 2) {
+      bool spareCube = false;
+      for (int i = 0; i < args.Length; i++) {
         switch (args[i]) {
-          case "--port": port = int.Parse(args[i + 1]); break;
-          case "--seconds": seconds = int.Parse(args[i + 1]) * 1000; break;
-          case "--fail-animation-trigger": failTrigger = Enum.Parse<AnimationTrigger>(args[i + 1]); break;
-          case "--spark": spark = Enum.Parse<UnlockId>(args[i + 1]); break;
+          case "--port": port = int.Parse(args[++i]); break;
+          case "--seconds": seconds = int.Parse(args[++i]) * 1000; break;
+          case "--fail-animation-trigger": failTrigger = Enum.Parse<AnimationTrigger>(args[++i]); break;
+          case "--spark": spark = Enum.Parse<UnlockId>(args[++i]); break;
+          case "--spare-cube": spareCube = true; break;
           default: Console.Error.WriteLine("unknown option " + args[i]); return 1;
         }
       }
       using (Engine engine = new Engine(port)) {
         engine.FailAnimationTrigger = failTrigger;
         engine.Spark = spark;
+        engine.SpareCube = spareCube;
         engine.Log = Console.WriteLine;
         Console.WriteLine("Engine stand-in listening on " + engine.EndPoint);
         ManualResetEvent stop = new ManualResetEvent(false);

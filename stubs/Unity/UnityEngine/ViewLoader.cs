@@ -34,6 +34,7 @@
 //   *.png                   -> Sprite (a blank placeholder; size read from the PNG header), name = file name
 //   *.mat.json              -> Material: { "shader": "UI/Default", "colors": { "_Color": [1,1,1,1] },
 //                                          "floats": { "_Exponential": 1 } }
+//   *.asset.json            -> ScriptableObject: { "type": "Namespace.ConfigType" }, name = file name
 //   *.txt, *.json, *.bytes  -> TextAsset (a *.json with "components"/"children" is a view unless a TextAsset is asked)
 // Code loads any of these with ViewLoader.Load(path, type) (cached per file) or through an AssetBundle.
 // ASSET BUNDLES: AssetBundle.LoadFromFile(path) where path is a folder (<Assets>/Bundles/<bundleName>/);
@@ -74,6 +75,8 @@ namespace UnityEngine {
         asset = Cached(full, () => MakeSprite(full));
       } else if (lower.EndsWith(".mat.json")) {
         asset = Cached(full, () => MakeMaterial(full));
+      } else if (lower.EndsWith(".asset.json")) {
+        asset = Cached(full, () => MakeScriptableObject(full));
       } else if (lower.EndsWith(".json") && !typeof(TextAsset).IsAssignableFrom(type) && IsView(full)) {
         asset = Cached(full, () => BuildView(full));
       } else {
@@ -123,6 +126,12 @@ namespace UnityEngine {
         mat.SetFloat(p.Name, (float)p.Value);
       }
       return mat;
+    }
+
+    private static ScriptableObject MakeScriptableObject(string full) {
+      ScriptableObject so = ScriptableObject.CreateInstance(FindType((string)JObject.Parse(File.ReadAllText(full))["type"], full));
+      so.name = Path.GetFileNameWithoutExtension(Path.GetFileNameWithoutExtension(full));
+      return so;
     }
 
     // Builds the tree under an inactive holder, so the template gets no Awake and finds skip it.
