@@ -1,5 +1,6 @@
 using System;
 using Cozmo.BlockPool;
+using Cyvavio.Core.UI.Automation;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -57,6 +58,8 @@ public class CubeLabelWidget : MonoBehaviour {
   public void SetBlockPoolData(BlockPoolData data) {
     _BlockPoolData = data;
     SetCubeText(data.FactoryID.ToString());
+    // One automation id per cube, so a play file can pick the label.
+    GetComponent<AutomationIdComponent>().Id = "cube_label_" + data.FactoryID;
     SetCubeStatus(data.BlockConnectionStrength());
   }
 

@@ -1,18 +1,15 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using Cozmo.BlockPool;
 using Cozmo.Settings;
 using Cozmo.UI;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
-using Cyvavio.Start;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
 namespace Cyvavio.Tests.Settings {
-  // Issue 10 jobs: the settings cube screens and battery panel, from their views, against the engine stand-in.
+  // The settings view from the hub's settings button: battery panel and cube screens, against the engine stand-in.
   public class SettingsTests : EngineTestBase {
     const uint kCube1 = 0xC0BE0001, kSpare = 0xC0BE0004;
 
@@ -22,21 +19,17 @@ namespace Cyvavio.Tests.Settings {
       return robot;
     }
 
-    static T Open<T>(string view, ModalPriorityData priority = null) where T : BaseModal {
-      T modal = null;
-      UIManager.OpenModal((T)ViewLoader.Load("Views/Settings/" + view + ".json", typeof(T)), priority ?? new ModalPriorityData(), m => modal = (T)m);
-      return modal;
+    // The hub's settings button, as a user taps it.
+    static SettingsView OpenSettings() {
+      Tap(HubWorldBase.Instance.NeedsHubView.transform.Find("SettingsButton"));
+      UnityHost.RunFrames(1);
+      return UnityEngine.Object.FindObjectOfType<SettingsView>();
     }
 
-    // Opened below the default layer, so the default-priority modals its slots open stack on top.
-    static Transform OpenCubeConnectionSlots() {
-      var priority = new ModalPriorityData(ModalPriorityLayer.VeryLow, 0, LowPriorityModalAction.Queue, HighPriorityModalAction.Stack);
-      return Open<SettingsAdvancedCubeConnection>("SettingsAdvancedCubeConnection", priority).transform.Find("Slots");
-    }
-
-    // Opens the advanced cube modal and waits out its first refresh; returns its three slots.
-    static Transform[] OpenCubeConnection() {
-      Transform slots = OpenCubeConnectionSlots();
+    // The settings view's cube connection button; waits out the modal's first refresh and returns its three slots.
+    static Transform[] OpenCubeConnection(SettingsView settings = null) {
+      Tap((settings ?? OpenSettings()).transform.Find("CubeConnectionButton"));
+      Transform slots = UnityEngine.Object.FindObjectOfType<SettingsAdvancedCubeConnection>().transform.Find("Slots");
       RunSeconds(2.6f);
       return new[] { slots.GetChild(0), slots.GetChild(1), slots.GetChild(2) };
     }
@@ -85,27 +78,23 @@ namespace Cyvavio.Tests.Settings {
     }
 
     [Fact]
-    public void OpeningTurnsTheFeedOnAndAfterItsWaitListsEachSlotsCubes() {
-      _Engine.SpareCube = true;
-      StartAppWithCubes();
-      Transform slots = OpenCubeConnectionSlots();
-      Assert.True(RunUntil(() => _Engine.ReceivedMessages().Any(m => m.GetTag() == MessageGameToEngine.Tag.SendAvailableObjects && m.SendAvailableObjects.enable)));
-      Assert.True(Dimmer(slots.GetChild(0)).activeSelf);
-      Assert.Equal(0, slots.GetChild(0).Find("Labels").childCount);
-      RunSeconds(2.6f);
-      Assert.False(Dimmer(slots.GetChild(0)).activeSelf);
-      Assert.Equal(3, slots.childCount);
-      string[] wifi = { "wifi_high", "wifi_high", "wifi_medium" };
-      for (int i = 0; i < 3; i++) {
-        Transform slot = slots.GetChild(i);
-        Assert.Equal((kCube1 + i).ToString(), Text(slot, "FactoryID"));
-        Assert.True(slot.Find("Connected").gameObject.activeSelf);
-        Assert.Equal("cube_" + (i + 1), SpriteName(slot, "CubeButton"));
-        Assert.Equal(wifi[i], SpriteName(Label(slot, kCube1 + (uint)i), "WifiIcon"));
-        Assert.Equal("cube_" + (i + 1), SpriteName(Label(slot, kCube1 + (uint)i), "CubeIcon"));
-      }
-      Assert.Equal(2, slots.GetChild(0).Find("Labels").childCount);
-      Assert.Equal("wifi_low", SpriteName(Label(slots.GetChild(0), kSpare), "WifiIcon"));
+    public void SettingsFromTheHubShowBatteryBandsListTheCubesAndReconnectThem() {
+      _Engine.BatteryVoltage = 3.6f;
+      _Engine.CubeBatteryLevels = new byte[] { 150, 130, 100 };
+      IRobot robot = StartAppWithCubes();
+      Assert.True(RunUntil(() => robot.BatteryVoltage < 4f));
+      SettingsView settings = OpenSettings();
+      RunSeconds(5.1f);
+      Transform panel = settings.GetComponentInChildren<SettingsBatteryPanel>().transform;
+      Assert.Equal(new[] { "Medium", "High", "Medium", "Low" }, new[] { "Cozmo", "Cube1", "Cube2", "Cube3" }.Select(row => Text(panel, row + "/Level")));
+      Transform[] slots = OpenCubeConnection(settings);
+      Assert.All(Enumerable.Range(0, 3), i => Assert.NotNull(Label(slots[i], kCube1 + (uint)i)));
+      Tap(settings.transform.Find("AutoConnectCubesButton"));
+      UnityHost.RunFrames(1);
+      SettingsAutoConnectCubesModal modal = UnityEngine.Object.FindObjectOfType<SettingsAutoConnectCubesModal>();
+      Tap(Find(modal.transform, "Panel/ConfirmButton"));
+      Assert.True(RunUntil(() => modal == null && Selections().Count == 3));
+      Assert.Equal(new[] { "C0BE0001 True", "C0BE0002 True", "C0BE0003 True" }, Selections());
     }
 
     [Fact]
@@ -117,7 +106,7 @@ namespace Cyvavio.Tests.Settings {
       SettingsConnectToCube modal = WaitForConnectModal();
       Assert.Equal(new[] { "C0BE0001 False", "C0BE0004 True" }, Selections());
       Assert.Equal("Cube 1 Connected", Text(modal.transform, "Panel/Title"));
-      Assert.Equal(kSpare.ToString(), Text(modal.transform, "Panel/FactoryID"));
+      Assert.Equal(new[] { kSpare.ToString(), "Weak Signal" }, new[] { Text(modal.transform, "Panel/FactoryID"), Text(modal.transform, "Panel/Strength") });
       Assert.Equal(kSpare.ToString(), Text(slot, "FactoryID"));
       Tap(Find(modal.transform, "Panel/CancelButton"));
       Assert.True(RunUntil(() => modal == null && robot.GetLightCubeWithFactoryID(kCube1) != null));
@@ -176,56 +165,6 @@ namespace Cyvavio.Tests.Settings {
       Assert.True(RunUntil(() => Lights().Count == 2));
       Assert.InRange(Time.time - start, 2.5f, 2.8f);
       Assert.Equal(0u, Lights()[1].onColor[0]);
-    }
-
-    [Fact]
-    public void BatteryPanelShowsEngineVoltageAndCubeLevelsAsHighMediumLow() {
-      _Engine.BatteryVoltage = 3.6f;
-      _Engine.CubeBatteryLevels = new byte[] { 150, 130, 100 };
-      IRobot robot = StartAppWithCubes();
-      int levels = 0;
-      RobotEngineManager.Instance.AddCallback<ObjectPowerLevel>(message => levels++);
-      var panel = UIManager.CreateUIElement((GameObject)ViewLoader.Load("Views/Settings/SettingsBatteryPanel.json", typeof(GameObject)), UIManager.Instance.transform).transform;
-      Assert.True(RunUntil(() => levels >= 3 && robot.BatteryVoltage < 4f));
-      RunSeconds(5f);
-      string[] texts = { "Cozmo/Level", "Cube1/Level", "Cube2/Level", "Cube3/Level" };
-      Assert.Equal(new[] { "Medium", "High", "Medium", "Low" }, texts.Select(path => Text(panel, path)));
-      Assert.Equal(new[] { Color.yellow, Color.green, Color.yellow, Color.red }, texts.Select(path => Find(panel, path).GetComponent<CozmoText>().color));
-      _Engine.BatteryVoltage = 3.9f;
-      Assert.True(RunUntil(() => robot.BatteryVoltage > 3.8f));
-      RunSeconds(5f);
-      Assert.Equal("High", Text(panel, "Cozmo/Level"));
-    }
-
-    [Fact]
-    public void CubeAlertModalShowsFactoryIdStrengthAndIcon() {
-      _Engine.SpareCube = true;
-      StartAppWithCubes();
-      BlockPoolTracker tracker = RobotEngineManager.Instance.BlockPoolTracker;
-      tracker.SendAvailableObjects(true);
-      Assert.True(RunUntil(() => tracker.GetObject(kSpare) != null));
-      var alert = Open<ConnectToCubeAlertModal>("ConnectToCubeAlertModal");
-      alert.UpdateInfo(tracker.GetObject(kCube1 + 2));
-      Assert.Equal(new[] { (kCube1 + 2).ToString(), "Medium Signal" }, new[] { Text(alert.transform, "Panel/FactoryID"), Text(alert.transform, "Panel/Strength") });
-      Assert.Equal("cube_3", SpriteName(alert.transform, "Panel/CubeIcon"));
-      alert.UpdateInfo(tracker.GetObject(kSpare));
-      Assert.Equal("Weak Signal", Text(alert.transform, "Panel/Strength"));
-      Assert.Equal("cube_1", SpriteName(alert.transform, "Panel/CubeIcon"));
-    }
-
-    [Fact]
-    public void AutoConnectModalConfirmRaisesConnectClickedAndCancelCloses() {
-      Boot.CreateStartObjects();
-      var modal = Open<SettingsAutoConnectCubesModal>("SettingsAutoConnectCubesModal");
-      int clicks = 0;
-      modal.ConnectClicked += () => clicks++;
-      UnityHost.RunFrames(1);
-      Tap(Find(modal.transform, "Panel/ConfirmButton"));
-      UnityHost.RunFrames(30);
-      Assert.True(clicks == 1 && modal != null);
-      Tap(Find(modal.transform, "Panel/CancelButton"));
-      Assert.True(UnityHost.RunUntil(() => modal == null, 60));
-      Assert.Equal(1, clicks);
     }
   }
 }

@@ -1,5 +1,6 @@
 using System;
 using Cozmo.Needs.Sparks.UI;
+using Cozmo.Settings;
 using Cozmo.UI;
 using Cyvavio.Assets;
 using UnityEngine;
@@ -32,6 +33,10 @@ namespace Cozmo.Needs.UI {
     private CozmoCarouselButtonManager _CarouselScroll;
     [SerializeField]
     private SparksView _SparksViewPrefab;
+    [SerializeField]
+    private CozmoButton _SettingsButton;
+    [SerializeField]
+    private SettingsView _SettingsViewPrefab;
 
     public CozmoImage OnboardingBlockoutImage { get { return _OnboardingBlockoutImage; } }
     public CozmoImage NavBackgroundImage { get { return _NavBackgroundImage; } }
@@ -49,6 +54,7 @@ namespace Cozmo.Needs.UI {
     /// </summary>
     public void OnShow(Action shown) {
       _PlayButton.Initialize(HandleOpenSparksView, "play_button", kDasEventViewController);
+      _SettingsButton.Initialize(HandleOpenSettingsView, "settings_button", kDasEventViewController);
       AssetBundleManager.Instance.LoadAssetBundleAsync(kNeedsHubAssetBundleName, (bool success) => {
         _CarouselScroll.Initialize(() => {
           TricksButton.Initialize(HandleOpenSparksView, "tricks_button", kDasEventViewController);
@@ -62,6 +68,14 @@ namespace Cozmo.Needs.UI {
     /// </summary>
     private void HandleOpenSparksView() {
       UIManager.OpenModal(_SparksViewPrefab, new ModalPriorityData(), null);
+    }
+
+    /// <summary>
+    /// Settings open below the default modal layer, so the modals opened from them stack on top.
+    /// </summary>
+    private void HandleOpenSettingsView() {
+      UIManager.OpenModal(_SettingsViewPrefab, new ModalPriorityData(ModalPriorityLayer.VeryLow, 0,
+        LowPriorityModalAction.Queue, HighPriorityModalAction.Stack), null);
     }
 
     public void OnboardingSkipped() {
