@@ -1,6 +1,9 @@
 using UnityEngine;
+using Cozmo.Needs.Activities.UI;
 using Cozmo.Needs.UI;
+using Cozmo.UI;
 using Cozmo.WhatsNew;
+using CozmoPerforms;
 using Cyvavio.Core.UI.Automation;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
@@ -15,6 +18,10 @@ public class HubWorldBase : MonoBehaviour {
 
   [SerializeField]
   private NeedsHubView _NeedsHubViewPrefab;
+  [SerializeField]
+  private CozmoPerformsGame _CozmoPerformsGamePrefab;
+  [SerializeField]
+  private CozmoPerformsGameConfig _CozmoPerformsGameConfig;
 
   public NeedsHubView NeedsHubView { get; private set; }
 
@@ -35,6 +42,19 @@ public class HubWorldBase : MonoBehaviour {
   private void HandleNeedsHubShown() {
     Automation.SaveDuration();
     WhatsNewModalManager.Instance.ShowDueWhatsNewModals();
+    foreach (ActivityCard card in NeedsHubView.CarouselScroll.ActivityCardList) {
+      if (card.GetComponentInChildren<CozmoPerformsScrollingCardBackground>() != null) {
+        card.GetComponent<CozmoButton>().onClick.AddListener(StartCozmoPerforms);
+      }
+    }
+  }
+
+  /// <summary>
+  /// The Performs card opens the game as a minigame: its view under the UI root, started with its
+  /// config. The game has no way out, so the hub stays as it is beneath it.
+  /// </summary>
+  private void StartCozmoPerforms() {
+    UIManager.CreateUIElement(_CozmoPerformsGamePrefab, UIManager.Instance.transform).GetComponent<CozmoPerformsGame>().InitializeMinigame(_CozmoPerformsGameConfig);
   }
 
   private void OnDestroy() {

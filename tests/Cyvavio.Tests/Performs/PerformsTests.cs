@@ -5,19 +5,19 @@ using Cozmo.UI;
 using CozmoPerforms;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
-using Cyvavio.Start;
 using TMPro;
 using UnityEngine;
 using Xunit;
 using Tag = Cyvavio.Cozmo.ExternalInterface.MessageGameToEngine.Tag;
 
 namespace Cyvavio.Tests.Performs {
-  // The Performs game loaded from its view with its config, against the engine stand-in on a free loopback port.
+  // The Performs game opened by the hub's Performs card, against the engine stand-in on a free loopback port.
   public class PerformsTests : EngineTestBase {
     CozmoPerformsUI _UI;
 
+    // The hub's Performs card, tapped once the robot is on its treads.
     CozmoPerformsGame StartGame(IRobot mockRobot = null) {
-      Boot.CreateStartObjects();
+      TestHost.StartHub();
       RobotEngineManager manager = RobotEngineManager.Instance;
       if (mockRobot != null) {
         // No engine answers, so the mock stays the current robot.
@@ -25,9 +25,8 @@ namespace Cyvavio.Tests.Performs {
         typeof(RobotEngineManager).GetProperty("CurrentRobot").SetValue(manager, mockRobot);
       }
       Assert.True(RunUntil(() => manager.CurrentRobot != null && manager.CurrentRobot.TreadState == OffTreadsState.OnTreads));
-      CozmoPerformsGame view = (CozmoPerformsGame)ViewLoader.Load("Views/CozmoPerforms/CozmoPerformsGame.json", typeof(CozmoPerformsGame));
-      CozmoPerformsGame game = UnityEngine.Object.Instantiate(view);
-      game.InitializeMinigame(ScriptableObject.CreateInstance<CozmoPerformsGameConfig>());
+      Click(UnityEngine.Object.FindObjectOfType<CozmoPerformsScrollingCardBackground>().transform.parent.gameObject);
+      CozmoPerformsGame game = UnityEngine.Object.FindObjectOfType<CozmoPerformsGame>();
       _UI = game.GetComponentInChildren<CozmoPerformsUI>();
       return game;
     }
