@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Cozmo.UI;
+using Cyvavio.Core.UI.Automation;
 using Newtonsoft.Json;
 using TMPro;
 
@@ -62,6 +63,7 @@ namespace CozmoPerforms {
       CozmoPerformsTalentButton button = Instantiate(_TalentButtonPrefab, _TalentContainer);
       button.Initialize(data);
       button.Button.Initialize(() => AddPlaylistItem(data), "talent_button_" + data.Id, kDasViewName);
+      button.GetComponent<AutomationIdComponent>().Id = "talent_button_" + data.Id;
     }
 
     private void AddPlaylistItem(CozmoPerformsTalentData data) {
