@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 using Cozmo.Needs.Activities.UI;
 using Cozmo.Needs.UI;
@@ -41,11 +42,25 @@ public class HubWorldBase : MonoBehaviour {
 
   private void HandleNeedsHubShown() {
     Automation.SaveDuration();
-    WhatsNewModalManager.Instance.ShowDueWhatsNewModals();
+    WhatsNewModalManager.Instance.ShowDueWhatsNewModals(() => StartCoroutine(FollowWhatsNewLink()));
     foreach (ActivityCard card in NeedsHubView.CarouselScroll.ActivityCardList) {
       if (card.GetComponentInChildren<CozmoPerformsScrollingCardBackground>() != null) {
         card.GetComponent<CozmoButton>().onClick.AddListener(StartCozmoPerforms);
       }
+    }
+  }
+
+  /// <summary>
+  /// Once the last modal has closed, a What's New link to a screen the hub opens is followed once;
+  /// any other stays stored.
+  /// </summary>
+  private IEnumerator FollowWhatsNewLink() {
+    while (UIManager.Instance.AreAnyModalsOpen) {
+      yield return null;
+    }
+    if (WhatsNewModalManager.DeepLink == UnlockId.CozmoPerforms.ToString()) {
+      WhatsNewModalManager.DeepLink = null;
+      StartCozmoPerforms();
     }
   }
 

@@ -150,12 +150,11 @@ namespace EngineStandIn {
           ConnectRobot();
           break;
         case MessageGameToEngine.Tag.QueueSingleAction:
-          RobotActionUnion action = message.QueueSingleAction.action;
-          Write("action " + message.QueueSingleAction.idTag + " queued: " + action.GetTag()
-                + (action.GetTag() == RobotActionUnion.Tag.playAnimationTrigger ? " " + action.playAnimationTrigger.trigger : ""));
+          Write("action " + message.QueueSingleAction.idTag + " queued: " + Describe(message.QueueSingleAction.action));
           QueueAction(message.QueueSingleAction.idTag, Fails(message.QueueSingleAction.action));
           break;
         case MessageGameToEngine.Tag.QueueCompoundAction:
+          Write("action " + message.QueueCompoundAction.idTag + " queued: " + string.Join(", ", Array.ConvertAll(message.QueueCompoundAction.actions, Describe)));
           QueueAction(message.QueueCompoundAction.idTag, Array.Exists(message.QueueCompoundAction.actions, Fails));
           break;
         case MessageGameToEngine.Tag.CancelAction:
@@ -222,6 +221,15 @@ namespace EngineStandIn {
           SendCompleted(idTag, fails ? ActionResult.ABORT : ActionResult.SUCCESS);
         }
       });
+    }
+
+    // The action's kind, with the animation trigger it plays or the text it says.
+    private static string Describe(RobotActionUnion action) {
+      switch (action.GetTag()) {
+        case RobotActionUnion.Tag.playAnimationTrigger: return action.GetTag() + " " + action.playAnimationTrigger.trigger;
+        case RobotActionUnion.Tag.sayTextWithIntent: return action.GetTag() + " \"" + action.sayTextWithIntent.text + "\"";
+        default: return action.GetTag().ToString();
+      }
     }
 
     private bool Fails(RobotActionUnion action) {

@@ -20,9 +20,10 @@ namespace Cyvavio.Tests {
       return UnityHost.PersistentDataPath;
     }
 
-    // The chosen card lives for the app's lifetime; each test starts a fresh app.
+    // The chosen card and a What's New link live for the app's lifetime; each test starts a fresh app.
     static void ResetAppStatics() {
       SetStatic(typeof(CozmoCarouselButtonManager), "_ActiveButtonIndex", -1);
+      WhatsNewModalManager.DeepLink = null;
     }
 
     static void SetStatic(Type type, string field, object value) {

@@ -18,6 +18,8 @@ namespace CozmoPerforms {
 
     public CozmoButton Button { get { return _PreviewButton; } }
 
+    public CozmoButton DeleteButton { get { return _DeleteIcon.GetComponent<CozmoButton>(); } }
+
     public ButtonPressedDimmer Dimmer { get; private set; }
 
     public RectTransform RectTransform { get; private set; }

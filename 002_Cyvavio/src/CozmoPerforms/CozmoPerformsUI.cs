@@ -8,7 +8,7 @@ using TMPro;
 namespace CozmoPerforms {
   /// <summary>
   /// The playlist screen: talent buttons add items to the playlist, the play button plays it in order or stops it,
-  /// and pressing an item previews it.
+  /// pressing an item previews it, and its delete icon, shown while nothing plays, deletes it.
   /// </summary>
   public class CozmoPerformsUI : MonoBehaviour {
     [SerializeField]
@@ -75,7 +75,32 @@ namespace CozmoPerforms {
       item.Initialize(new CozmoPerformsPlaylistPayload(data, text, CozmoPerformsPlaylistPayload.PayloadOrigin.Playlist));
       // Pressing an item while nothing plays previews it alone.
       item.Button.Initialize(() => StartPlaying(new List<CozmoPerformsPlaylistItem> { item }, false), "playlist_item", kDasViewName);
+      item.DeleteButton.Initialize(() => item.BeginDelete(() => DeletePlaylistItem(item)), "playlist_item_delete", kDasViewName);
       _Playlist.Add(item);
+      UpdateAutomationIds();
+      if (_PlayQueue.Count == 0) {
+        item.SetDeleteIconVisible(CozmoPerformsPlaylistItem.StateDeleteIcon.Visible);
+      }
+    }
+
+    private void DeletePlaylistItem(CozmoPerformsPlaylistItem item) {
+      _Playlist.Remove(item);
+      Destroy(item.gameObject);
+      UpdateAutomationIds();
+    }
+
+    // Items are tagged by their place in the playlist, from 0.
+    private void UpdateAutomationIds() {
+      for (int i = 0; i < _Playlist.Count; i++) {
+        _Playlist[i].GetComponent<AutomationIdComponent>().Id = "playlist_item_" + i;
+        _Playlist[i].DeleteButton.GetComponent<AutomationIdComponent>().Id = "playlist_item_delete_" + i;
+      }
+    }
+
+    private void SetDeleteIconsVisible(CozmoPerformsPlaylistItem.StateDeleteIcon state) {
+      foreach (CozmoPerformsPlaylistItem item in _Playlist) {
+        item.SetDeleteIconVisible(state);
+      }
     }
 
     private void HandlePlayButton() {
@@ -94,6 +119,7 @@ namespace CozmoPerforms {
       _PlayQueue.AddRange(items);
       _PlayQueueIsPlaylist = isPlaylist;
       _PlayButtonIcon.SetIconToPlayOrStop(false);
+      SetDeleteIconsVisible(CozmoPerformsPlaylistItem.StateDeleteIcon.Hidden);
       PlayFirstItem();
     }
 
@@ -113,6 +139,7 @@ namespace CozmoPerforms {
       }
       else {
         _PlayButtonIcon.SetIconToPlayOrStop(true);
+        SetDeleteIconsVisible(CozmoPerformsPlaylistItem.StateDeleteIcon.Visible);
       }
     }
 
@@ -121,6 +148,7 @@ namespace CozmoPerforms {
       _PlayQueue[0].SetHighlightVisible(false);
       _PlayQueue.Clear();
       _PlayButtonIcon.SetIconToPlayOrStop(true);
+      SetDeleteIconsVisible(CozmoPerformsPlaylistItem.StateDeleteIcon.Visible);
       _CozmoManager.StopCurrentAction();
     }
 

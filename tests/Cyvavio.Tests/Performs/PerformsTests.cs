@@ -1,10 +1,14 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Cozmo.UI;
+using Cozmo.WhatsNew;
 using CozmoPerforms;
+using Cyvavio.Core.UI.Automation;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
+using Cyvavio.Start;
 using TMPro;
 using UnityEngine;
 using Xunit;
@@ -46,6 +50,12 @@ namespace Cyvavio.Tests.Performs {
 
     List<CozmoPerformsPlaylistItem> Playlist { get { return _UI.GetComponentsInChildren<CozmoPerformsPlaylistItem>().ToList(); } }
 
+    static GameObject Tagged(string id) {
+      return UnityEngine.Object.FindObjectsOfType<AutomationIdComponent>().Single(c => c.Id == id).gameObject;
+    }
+
+    bool DeleteIconsShown { get { return Playlist.All(item => item.transform.Find("DeleteIcon").gameObject.activeSelf); } }
+
     bool Highlighted(int index) { return Playlist[index].transform.Find("Highlight").gameObject.activeSelf; }
 
     List<RobotActionUnion> Actions() {
@@ -71,11 +81,13 @@ namespace Cyvavio.Tests.Performs {
     }
 
     [Fact]
-    public void PlaylistGoesToTheRobotInOrder() {
+    public void PlaylistWithTypedTextGoesToTheRobotInOrder() {
       StartGame();
       AddTalent("Dance");
       AddTalent("Head Up");
-      _UI.GetComponentInChildren<TMP_InputField>().text = "Hello   there ";
+      Click(Tagged("cozmo_performs_say_field"));
+      ConsoleInput.Start(new StringReader("Hello   there "));
+      Assert.True(RunUntil(() => _UI.GetComponentInChildren<TMP_InputField>().text != string.Empty));
       AddTalent("Say");
       Assert.Equal(3, Playlist.Count);
       int before = Actions().Count;
@@ -89,6 +101,43 @@ namespace Cyvavio.Tests.Performs {
       Assert.Equal("Hello there", played[3].sayTextWithIntent.text);
       Assert.False(Highlighted(2));
       Assert.True(_Engine.HasReceived(Tag.DisableReactionsWithLock) && _Engine.HasReceived(Tag.RemoveDisableReactionsLock));
+    }
+
+    [Fact]
+    public void DeletedItemLeavesThePlaylistAndIsNotPlayed() {
+      StartGame();
+      AddTalent("Dance");
+      AddTalent("Zombie");
+      AddTalent("Head Up");
+      Assert.True(DeleteIconsShown);
+      Click(Tagged("playlist_item_delete_1"));
+      Assert.Equal(3, Playlist.Count);
+      Assert.True(RunUntil(() => Playlist.Count == 2));
+      Assert.Equal(TalentType.head_up, Tagged("playlist_item_1").GetComponent<CozmoPerformsPlaylistItem>().Payload.Data.Id);
+      Click(PlayButton);
+      Assert.True(RunUntil(() => !Playlist.Any(item => item.transform.Find("DeleteIcon").gameObject.activeSelf)));
+      Assert.True(RunUntil(() => Stopped && DeleteIconsShown));
+      Assert.DoesNotContain(Actions(), a => a.GetTag() == RobotActionUnion.Tag.playAnimationTrigger && a.playAnimationTrigger.trigger == AnimationTrigger.CodeLabZombie);
+      Assert.Contains(Actions(), a => a.GetTag() == RobotActionUnion.Tag.setHeadAngle);
+    }
+
+    [Fact]
+    public void PromotionalLinkOpensTheGameOnceTheDueModalsHaveClosed() {
+      Boot.CreateStartObjects();
+      Assert.True(RunUntil(() => RobotEngineManager.Instance.CurrentRobot != null));
+      Assert.True(RunUntil(() => {
+        foreach (BaseWhatsNewModal modal in UnityEngine.Object.FindObjectsOfType<BaseWhatsNewModal>().Where(m => !m.IsAnimating)) {
+          if (modal is PromotionalWhatsNewModal) {
+            Click(modal.transform.Find("ColoredButton").gameObject);
+          }
+          else {
+            modal.HandleUserClose();
+          }
+        }
+        return UnityEngine.Object.FindObjectOfType<CozmoPerformsGame>() != null;
+      }));
+      Assert.False(UIManager.Instance.AreAnyModalsOpen);
+      Assert.Null(WhatsNewModalManager.DeepLink);
     }
 
     [Fact]

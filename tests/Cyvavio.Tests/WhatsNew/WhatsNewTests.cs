@@ -19,7 +19,6 @@ namespace Cyvavio.Tests.WhatsNew {
 
     // Starts the app from a profile where every feature but the given ones has been seen.
     static void StartApp(params string[] unseen) {
-      WhatsNewModalManager.DeepLink = null;
       foreach (string featureId in kFeatures.Except(unseen)) {
         DataPersistenceManager.Instance.Data.DefaultProfile.WhatsNewFeaturesSeen[featureId] = DataPersistenceManager.Today;
       }

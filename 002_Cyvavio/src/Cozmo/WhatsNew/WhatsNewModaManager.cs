@@ -79,6 +79,7 @@ namespace Cozmo.WhatsNew {
     private readonly List<BaseWhatsNewData> _WhatsNewData;
     private readonly List<WhatsNewModalPrefabData> _PrefabData;
     private Queue<BaseWhatsNewData> _DueData;
+    private System.Action _DueModalsClosed;
 
     private WhatsNewModalManager() {
       // Fields of [Serializable] types are read like Unity does, so GameObjectDataLink's private ones fill.
@@ -104,9 +105,11 @@ namespace Cozmo.WhatsNew {
     }
 
     /// <summary>
-    /// Opens the due modals not seen yet, by start date and then type, each once the last one closes.
+    /// Opens the due modals not seen yet, by start date and then type, each once the last one closes;
+    /// then calls dueModalsClosed.
     /// </summary>
-    public void ShowDueWhatsNewModals() {
+    public void ShowDueWhatsNewModals(System.Action dueModalsClosed) {
+      _DueModalsClosed = dueModalsClosed;
       Dictionary<string, Date> seen = DataPersistenceManager.Instance.Data.DefaultProfile.WhatsNewFeaturesSeen;
       _DueData = new Queue<BaseWhatsNewData>(_WhatsNewData.Where(x => IsDataActive(x) && !seen.ContainsKey(x.FeatureID))
         .OrderBy(x => x, Comparer<BaseWhatsNewData>.Create(BaseWhatsNewData.CompareDataByStartDate))
@@ -117,6 +120,9 @@ namespace Cozmo.WhatsNew {
     private void ShowNextDueModal() {
       if (_DueData.Count > 0) {
         LoadModal(_DueData.Dequeue(), HandleDueModalLoaded);
+      }
+      else {
+        _DueModalsClosed();
       }
     }
 
