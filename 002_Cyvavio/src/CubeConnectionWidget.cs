@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Cyvavio.Core.UI.Automation;
 using Cyvavio.Cozmo;
 using Cozmo.BlockPool;
 using Cozmo.UI;
@@ -181,6 +182,8 @@ public class CubeConnectionWidget : MonoBehaviour {
   public void SetCubeIndex(int index) {
     _CubeIndex = index;
     _CubeImage.sprite = _CubeIcons[_CubeIndex];
+    // One automation id per slot, so a play file can flash that slot's cube.
+    _CubeButton.GetComponent<AutomationIdComponent>().Id = "cube_button_" + index;
   }
 
   private void HandleLightCubeAdded(LightCube lightCube) {

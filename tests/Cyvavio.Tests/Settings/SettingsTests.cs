@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Cozmo.Settings;
 using Cozmo.UI;
+using Cyvavio.Core.UI.Automation;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
 using UnityEngine;
@@ -165,6 +166,16 @@ namespace Cyvavio.Tests.Settings {
       Assert.True(RunUntil(() => Lights().Count == 2));
       Assert.InRange(Time.time - start, 2.5f, 2.8f);
       Assert.Equal(0u, Lights()[1].onColor[0]);
+    }
+
+    [Fact]
+    public void CubeButtonZeroByItsAutomationIdFlashesTheConnectedCubeOnThenOff() {
+      IRobot robot = StartAppWithCubes();
+      OpenCubeConnection();
+      Tap(UnityEngine.Object.FindObjectsOfType<AutomationIdComponent>().First(a => a.Id == "cube_button_0").transform);
+      Assert.True(RunUntil(() => Lights().Count == 2));
+      Assert.All(Lights(), lights => Assert.Equal((uint)robot.GetLightCubeWithFactoryID(kCube1).ID, lights.objectID));
+      Assert.Equal(new uint[] { 0xFFFFFFFF, 0 }, Lights().Select(lights => lights.onColor[0]));
     }
   }
 }
