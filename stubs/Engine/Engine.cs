@@ -193,6 +193,11 @@ namespace EngineStandIn {
             Write("cube " + FactoryID(cube).ToString("X") + (_CubeConnected[cube] ? " connected" : " disconnected"));
           }
           break;
+        case MessageGameToEngine.Tag.SetAllActiveObjectLEDs:
+          uint color = message.SetAllActiveObjectLEDs.onColor[0];
+          Write("cube " + FactoryID((int)(message.SetAllActiveObjectLEDs.objectID - ObjectID(0))).ToString("X")
+                + (color == 0 ? " lights off" : " lights on " + color.ToString("X8")));
+          break;
       }
     }
 

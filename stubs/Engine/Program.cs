@@ -5,6 +5,9 @@ using Cyvavio.Cozmo;
 
 namespace EngineStandIn {
   public static class Program {
+    // A full cube battery's raw level; the app's battery panel shows 140 and above as High.
+    private const byte kFullCubeBatteryLevel = 150;
+
     /// <summary>
     /// Options: --port N (default RobotEngineManager.kDefaultEnginePort), --fail-animation-trigger
     /// NAME (that trigger's actions fail), --seconds N (stop after N seconds; default: run until
@@ -31,6 +34,7 @@ namespace EngineStandIn {
         engine.FailAnimationTrigger = failTrigger;
         engine.Spark = spark;
         engine.SpareCube = spareCube;
+        engine.CubeBatteryLevels = new byte[] { kFullCubeBatteryLevel, kFullCubeBatteryLevel, kFullCubeBatteryLevel };
         engine.Log = Console.WriteLine;
         Console.WriteLine("Engine stand-in listening on " + engine.EndPoint);
         ManualResetEvent stop = new ManualResetEvent(false);
