@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Cozmo.Settings;
 using Cozmo.UI;
+using Cyvavio.Core.UI.Automation;
 using Cyvavio.Cozmo;
 using Cyvavio.Cozmo.ExternalInterface;
 using UnityEngine;
@@ -153,10 +154,10 @@ namespace Cyvavio.Tests.Settings {
     }
 
     [Fact]
-    public void TappingTheCubeIconFlashesItsLightsThenTurnsThemOffAfterTwoAndAHalfSeconds() {
+    public void TappingASlotsCubeButtonFlashesItsCubeThenTurnsItOffAfterTwoAndAHalfSeconds() {
       IRobot robot = StartAppWithCubes();
-      Transform slot = OpenCubeConnection()[1];
-      Tap(slot.Find("CubeButton"));
+      OpenCubeConnection();
+      Tap(UnityEngine.Object.FindObjectsOfType<AutomationIdComponent>().Single(a => a.Id == "cube_button_1").transform);
       float start = Time.time;
       Assert.True(RunUntil(() => Lights().Count == 1));
       SetAllActiveObjectLEDs flash = Lights()[0];
