@@ -50,7 +50,11 @@ public class CozmoBlockQueue {
       _BlockList.Add(cmdBlock);
     }
 
-    // An empty blockData list makes this index out of range.
+    // An empty queue has nothing to run, so it removes itself from the creator like a finished queue.
+    if (_BlockList.Count == 0) {
+      _Creator._ActiveBlockQueues.Remove(this);
+      return;
+    }
     ExecuteNextBlock();
   }
 
