@@ -51,7 +51,8 @@ namespace Cozmo.Settings {
     private void HandlePowerLevelChanged(ObjectPowerLevel message) {
       // IDs below Block_LIGHTCUBE1 are ignored; the array has only three slots, so the ID must be
       // within three of Block_LIGHTCUBE1.
-      if (message.objectID < (uint)ObjectType.Block_LIGHTCUBE1) {
+      if (message.objectID < (uint)ObjectType.Block_LIGHTCUBE1 ||
+          message.objectID - (uint)ObjectType.Block_LIGHTCUBE1 >= (uint)_CubeBatteryLevels.Length) {
         return;
       }
 
