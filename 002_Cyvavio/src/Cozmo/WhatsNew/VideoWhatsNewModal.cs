@@ -62,10 +62,12 @@ namespace Cozmo.WhatsNew {
         // The deep link is stored before playback so it is in place whether the video is watched
         // or skipped.
         SetDeepLink();
-        // An empty path only destroys any existing video instance; execution still falls through
-        // to create and play a new one.
+        // An empty path destroys any existing video instance and moves straight to the after-video
+        // state without creating a new one.
         if (string.IsNullOrEmpty(_Data.VideoPath)) {
           OnVideoFinished();
+          SetNewModalData();
+          return;
         }
         _ShowCozmoVideoInstance = GameObject.Instantiate(_ShowCozmoVideoPrefab.gameObject).GetComponent<ShowCozmoVideo>();
         _ShowCozmoVideoInstance.ShowSkipButton(_Data.IsVideoSkippable);
