@@ -85,12 +85,13 @@ namespace CozmoPerforms {
             if (!_HasBehaviorIDBeenTriggered) {
               if (_CurrentRobot.CurrentBehaviorID == _CurrentBehaviorId) {
                 _HasBehaviorIDBeenTriggered = true;
-                // Stopping with skipCompleteAction false still lets the retry timer's completion
-                // run.
-                _Timer.Stop(_kBehaviorIdTimer, skipCompleteAction: false);
+                // Stopping with skipCompleteAction true keeps the retry timer's completion from
+                // running.
+                _Timer.Stop(_kBehaviorIdTimer, skipCompleteAction: true);
               }
             }
             else if (_CurrentRobot.CurrentBehaviorID != _CurrentBehaviorId) {
+              _WaitForBehaviorIDChange = false;
               ActionFinished(success: true);
             }
           }
@@ -197,7 +198,7 @@ namespace CozmoPerforms {
     }
 
     private void InterruptAction() {
-      _Timer.Stop(_kEditorTimerId, skipCompleteAction: false);
+      _Timer.Stop(_kEditorTimerId, skipCompleteAction: true);
 
       if (_CurrentRobot == null) {
         return;
