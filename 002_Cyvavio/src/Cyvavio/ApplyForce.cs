@@ -170,7 +170,7 @@ public class ApplyForce {
         this._xForce.Equals(p._xForce) &&
         this._yForce.Equals(p._yForce) &&
         this._zForce.Equals(p._zForce) &&
-        this._DefName.Equals(p._DefName);
+        string.Equals(this._DefName, p._DefName);
   }
 
   public override int GetHashCode() {
