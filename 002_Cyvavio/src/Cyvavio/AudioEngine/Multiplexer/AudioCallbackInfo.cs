@@ -239,13 +239,13 @@ public class AudioCallbackInfo
       return false;
     }
 
-    return (_tag == p._tag) && _state.Equals(p._state);
+    return (_tag == p._tag) && object.Equals(_state, p._state);
   }
 
   public override int GetHashCode() {
     int hash = 17;
     hash = hash * 23 + _tag.GetHashCode();
-    hash = hash * 23 + _state.GetHashCode();
+    hash = hash * 23 + (_state != null ? _state.GetHashCode() : 0);
     return hash;
   }
 }
