@@ -169,7 +169,7 @@ public class AudioCallbackMarker
 
     return (_identifier.Equals(p._identifier)) && 
            (_position.Equals(p._position)) && 
-           (_labelTitle.Equals(p._labelTitle));
+           string.Equals(_labelTitle, p._labelTitle);
   }
 
   /// <summary>
