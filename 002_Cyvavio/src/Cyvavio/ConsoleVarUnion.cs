@@ -207,8 +207,10 @@ public class ConsoleVarUnion
         if( varFunction != null )
         {
           byte[] bytesToEncode2 = System.Text.Encoding.UTF8.GetBytes( varFunction );
-          // The length is cast to a byte with no check, so a string over 255 UTF-8 bytes writes a
-          // wrong length prefix.
+          // The length prefix is one byte, so a string over 255 UTF-8 bytes cannot be packed.
+          if( bytesToEncode2.Length > 255 ) {
+            throw new System.InvalidOperationException( "Union member \"varFunction\" is longer than 255 UTF-8 bytes and cannot be packed." );
+          }
           writer.Write( (byte)bytesToEncode2.Length );
           writer.Write( bytesToEncode2 );
         }
