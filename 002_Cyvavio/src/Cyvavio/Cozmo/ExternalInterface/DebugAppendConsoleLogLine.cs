@@ -132,8 +132,8 @@ namespace Cyvavio.Cozmo.ExternalInterface {
     public bool Equals(DebugAppendConsoleLogLine p) {
       if (ReferenceEquals(p, null))
         return false;
-      // A null line on this side throws here instead of comparing as unequal.
-      return _line.Equals(p._line) && _logLevel.Equals(p._logLevel);
+      // A null line compares equal only to another null line.
+      return string.Equals(_line, p._line) && _logLevel.Equals(p._logLevel);
     }
 
     /// <summary>
