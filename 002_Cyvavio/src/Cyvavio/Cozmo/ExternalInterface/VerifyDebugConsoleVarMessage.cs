@@ -204,9 +204,9 @@ namespace Cyvavio.Cozmo.ExternalInterface {
     public bool Equals(VerifyDebugConsoleVarMessage p) {
       if (ReferenceEquals(p, null))
         return false;
-      // Compares the strings with instance Equals, so a null varName or statusMessage on this side
-      // throws NullReferenceException.
-      return _varName.Equals(p._varName) && _statusMessage.Equals(p._statusMessage) && _varValue.Equals(p._varValue) && _success.Equals(p._success);
+      // Compares the strings with static string.Equals, so a null varName or statusMessage on
+      // either side is handled.
+      return string.Equals(_varName, p._varName) && string.Equals(_statusMessage, p._statusMessage) && _varValue.Equals(p._varValue) && _success.Equals(p._success);
     }
 
     /// <summary>
