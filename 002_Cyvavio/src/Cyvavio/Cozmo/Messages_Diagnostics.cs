@@ -377,8 +377,12 @@ namespace Cyvavio.Cozmo.ExternalInterface
           // Null elements are written as zero-length strings and come back as empty strings.
           if (_sdkStatus[i_3072] != null) {
             var _sdkStatus__i_3072__bytes = System.Text.Encoding.UTF8.GetBytes(_sdkStatus[i_3072]);
-            // Element strings are not limited by the setter, so a string over 255 bytes gets a
-            // truncated length prefix that no longer matches the bytes that follow.
+            // Element strings are not limited by the setter, so a string over 255 bytes is
+            // refused here because its length prefix is a single byte.
+            if (_sdkStatus__i_3072__bytes.Length > 255) {
+              throw new System.InvalidOperationException("sdkStatus element string is too long. Must decode to less than or equal" +
+                " to 255 bytes.");
+            }
             writer.Write((byte)_sdkStatus__i_3072__bytes.Length);
             writer.Write(_sdkStatus__i_3072__bytes);
           }else{
