@@ -252,8 +252,8 @@ namespace ExternalInterface {
         return false;
       }
       
-      // String.Equals(string) compares ordinally and is case-sensitive.
-      return _engineToRobotMismatch.Equals(p._engineToRobotMismatch) && _robotToEngineMismatch.Equals(p._robotToEngineMismatch) && _engineEnginetoRobotHash.Equals(p._engineEnginetoRobotHash) && _engineRobotToEngineHash.Equals(p._engineRobotToEngineHash) && _robotEnginetoRobotHash.Equals(p._robotEnginetoRobotHash) && _robotRobotToEngineHash.Equals(p._robotRobotToEngineHash);
+      // String.Equals(string, string) compares ordinally and is case-sensitive.
+      return _engineToRobotMismatch.Equals(p._engineToRobotMismatch) && _robotToEngineMismatch.Equals(p._robotToEngineMismatch) && String.Equals(_engineEnginetoRobotHash, p._engineEnginetoRobotHash) && String.Equals(_engineRobotToEngineHash, p._engineRobotToEngineHash) && String.Equals(_robotEnginetoRobotHash, p._robotEnginetoRobotHash) && String.Equals(_robotRobotToEngineHash, p._robotRobotToEngineHash);
     }
     
     public override int GetHashCode() {
