@@ -193,8 +193,8 @@ public class GameToGame {
     return
         this._messagePartIndex.Equals(p._messagePartIndex) &&
         this._messagePartCount.Equals(p._messagePartCount) &&
-        this._messageType.Equals(p._messageType) &&
-        this._payload.Equals(p._payload);
+        string.Equals(this._messageType, p._messageType) &&
+        string.Equals(this._payload, p._payload);
   }
 
   public override int GetHashCode() {
