@@ -166,14 +166,14 @@ public class MessageSimPhysics {
     // The tags must match and the stored ApplyForce members must compare equal.
     return
         this._tag == p._tag &&
-        this._state.Equals(p._state);
+        System.Object.Equals(this._state, p._state);
   }
 
   public override int GetHashCode() {
     int hash = 17;
     unchecked {
       hash = hash * 23 + this._tag.GetHashCode();
-      hash = hash * 23 + this._state.GetHashCode();
+      hash = hash * 23 + (this._state == null ? 0 : this._state.GetHashCode());
     }
     return hash;
   }
