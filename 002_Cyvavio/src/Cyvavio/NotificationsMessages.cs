@@ -338,17 +338,17 @@ namespace Cyvavio {
         if (object.ReferenceEquals(p, null)) {
           return false;
         }
-        // Both sides having INVALID with null state makes _state.Equals throw, because _state is
-        // dereferenced without a null check.
+        // Both sides having INVALID with null state compare equal, because a null state is
+        // compared without being dereferenced.
         return
           _tag == p._tag &&
-          _state.Equals(p._state);
+          object.Equals(_state, p._state);
       }
   
       public override int GetHashCode() {
         int hash = 17;
         hash = hash * 23 + _tag.GetHashCode();
-        hash = hash * 23 + _state.GetHashCode();
+        hash = hash * 23 + (_state == null ? 0 : _state.GetHashCode());
         return hash;
       }
     }
@@ -934,11 +934,10 @@ namespace Cyvavio {
         if (object.ReferenceEquals(p, null)) {
           return false;
         }
-        // _experiment_key.Equals is called on the field directly, so comparing an instance whose
-        // key is null throws instead of returning false.
+        // Keys are compared with string.Equals, so a null key compares without being dereferenced.
         return
-          _experiment_key.Equals(p._experiment_key) &&
-          _variation_key.Equals(p._variation_key);
+          string.Equals(_experiment_key, p._experiment_key) &&
+          string.Equals(_variation_key, p._variation_key);
       }
   
       public override int GetHashCode() {
