@@ -246,7 +246,7 @@ namespace ExternalInterface {
       }
       
       // The hash arrays are compared element by element through ArrayEquals, not by reference.
-      return _reserved.Equals(p._reserved) && _connectionType.Equals(p._connectionType) && _deviceID.Equals(p._deviceID) && _successful.Equals(p._successful) && ArrayEquals(_toGameCLADHash, p._toGameCLADHash) && ArrayEquals(_toEngineCLADHash, p._toEngineCLADHash) && _buildVersion.Equals(p._buildVersion);
+      return _reserved.Equals(p._reserved) && _connectionType.Equals(p._connectionType) && _deviceID.Equals(p._deviceID) && _successful.Equals(p._successful) && ArrayEquals(_toGameCLADHash, p._toGameCLADHash) && ArrayEquals(_toEngineCLADHash, p._toEngineCLADHash) && string.Equals(_buildVersion, p._buildVersion);
     }
     
     public override int GetHashCode() {
