@@ -420,7 +420,7 @@ public class AssignmentDef {
       return false;
     }
 
-    return _experiment_key.Equals(p._experiment_key) && _user_id.Equals(p._user_id) && _variation_key.Equals(p._variation_key);
+    return string.Equals(_experiment_key, p._experiment_key) && string.Equals(_user_id, p._user_id) && string.Equals(_variation_key, p._variation_key);
   }
 
   /// <summary>
@@ -596,7 +596,7 @@ public class ActivateExperimentRequest {
       return false;
     }
 
-    return _experiment_key.Equals(p._experiment_key) && _user_id.Equals(p._user_id);
+    return string.Equals(_experiment_key, p._experiment_key) && string.Equals(_user_id, p._user_id);
   }
 
   /// <summary>
@@ -754,7 +754,7 @@ public class ActivateExperimentResponse {
       return false;
     }
 
-    return _status.Equals(p._status) && _variation_key.Equals(p._variation_key);
+    return _status.Equals(p._status) && string.Equals(_variation_key, p._variation_key);
   }
 
   /// <summary>
