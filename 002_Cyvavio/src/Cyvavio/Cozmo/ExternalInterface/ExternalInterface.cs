@@ -620,10 +620,9 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       if (Object.ReferenceEquals(p, null)) {
         return false;
       }
-      // String.Equals is called on the instance, so a null _varName or _category in this object
-      // throws instead of returning false. Doubles compare with Double.Equals, so two NaN values
-      // count as equal here.
-      return (this._varName.Equals(p._varName)) && (this._category.Equals(p._category)) && (this._minValue.Equals(p._minValue)) && (this._maxValue.Equals(p._maxValue)) && (this._varValue.Equals(p._varValue));
+      // Strings compare with static String.Equals, so a null _varName or _category is handled.
+      // Doubles compare with Double.Equals, so two NaN values count as equal here.
+      return (String.Equals(this._varName, p._varName)) && (String.Equals(this._category, p._category)) && (this._minValue.Equals(p._minValue)) && (this._maxValue.Equals(p._maxValue)) && (this._varValue.Equals(p._varValue));
     }
 
     // Suppress a warning about overloading operator == without also overloading GetHashCode.
@@ -1000,9 +999,9 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       if (Object.ReferenceEquals(p, null)) {
         return false;
       }
-      // This throws if _fileName or _jsonData is null on this instance. The parameterless
-      // constructor leaves both of them null.
-      return (this._fileName.Equals(p._fileName)) && (this._jsonData.Equals(p._jsonData));
+      // Static String.Equals handles a null _fileName or _jsonData, which the parameterless
+      // constructor leaves.
+      return (String.Equals(this._fileName, p._fileName)) && (String.Equals(this._jsonData, p._jsonData));
     }
 
     // Suppress a warning about overloading operator == without also overloading GetHashCode.
@@ -1350,9 +1349,9 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       if (Object.ReferenceEquals(p, null)) {
         return false;
       }
-      // This throws if _funcName or _statusMessage is null on this instance, which is the state a
+      // Static String.Equals handles a null _funcName or _statusMessage, which is the state a
       // default-constructed object is in.
-      return (this._funcName.Equals(p._funcName)) && (this._statusMessage.Equals(p._statusMessage)) && (this._success.Equals(p._success));
+      return (String.Equals(this._funcName, p._funcName)) && (String.Equals(this._statusMessage, p._statusMessage)) && (this._success.Equals(p._success));
     }
 
     // Suppress a warning about overloading operator == without also overloading GetHashCode.
