@@ -310,7 +310,7 @@ public class SimpleQuadVectorMessageBegin
     if (ReferenceEquals(p, null)) {
       return false;
     }
-    return (_identifier.Equals(p._identifier));
+    return (string.Equals(_identifier, p._identifier));
   }
 
   /// <summary>
@@ -494,7 +494,7 @@ public class SimpleQuadVectorMessage
       return false;
     }
     // The quads are compared element by element through SimpleQuad.Equals.
-    return (_identifier.Equals(p._identifier))
+    return (string.Equals(_identifier, p._identifier))
         && (ArrayEquals(_quads, p._quads));
   }
 
@@ -617,7 +617,7 @@ public class SimpleQuadVectorMessageEnd
     if (ReferenceEquals(p, null)) {
       return false;
     }
-    return (_identifier.Equals(p._identifier));
+    return (string.Equals(_identifier, p._identifier));
   }
 
   public override int GetHashCode() {
