@@ -309,7 +309,7 @@ namespace Cyvavio {
         // Every kind uses the default branch, so equality always comes down to comparing _state.
         switch (_tag) {
           default:
-          return _state.Equals (p._state);
+          return Object.Equals (_state, p._state);
         }
     }
       /// <summary>
@@ -324,7 +324,7 @@ namespace Cyvavio {
         h = h * 23 + _tag.GetHashCode();
         switch (_tag) {
           default:
-          h = h * 23 + _state.GetHashCode();
+          h = h * 23 + (_state == null ? 0 : _state.GetHashCode());
           break;
         }
         return h;
