@@ -910,7 +910,7 @@ public class MessageAudioClient
     if (object.ReferenceEquals(p, null)) return false;
     // Two unions are equal only when both tag and stored message match; the message comparison
     // uses the message type's own Equals.
-    return (_tag == p._tag && _state.Equals(p._state));
+    return (_tag == p._tag && object.Equals(_state, p._state));
   }
 
   public override int GetHashCode ()
@@ -918,7 +918,7 @@ public class MessageAudioClient
     // Same 17/23 mixing as the message types, over tag and state, so equal unions hash alike.
     int hash = 17;
     hash = hash * 23 + _tag.GetHashCode();
-    hash = hash * 23 + _state.GetHashCode();
+    hash = hash * 23 + (_state == null ? 0 : _state.GetHashCode());
     return hash;
   }
 
