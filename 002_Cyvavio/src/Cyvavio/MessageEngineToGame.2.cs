@@ -205,7 +205,7 @@ namespace Cyvavio {
 				    }
 				    // The tag and the state must both match. Two messages with the same state but
 				    // different tags are not equal.
-				    return ((_tag == p._tag) && _state.Equals(p._state));
+				    return ((_tag == p._tag) && object.Equals(_state, p._state));
 				}
 				
 				public override int GetHashCode()
@@ -215,7 +215,7 @@ namespace Cyvavio {
 				    // Overflow wraps under the default unchecked context.
 				    int hash = 17;
 				    hash = hash * 23 + _tag.GetHashCode();
-				    hash = hash * 23 + _state.GetHashCode();
+				    hash = hash * 23 + (_state == null ? 0 : _state.GetHashCode());
 				    return hash;
 				}
 				
