@@ -1228,9 +1228,12 @@ namespace Cyvavio.Cozmo.ExternalInterface {
                         if (_textKeys[i] != null)
                         {
                             byte[] _textKeys_array = Encoding.UTF8.GetBytes(_textKeys[i]);
-                            // No setter bounds each key's byte length, so a key over 255 bytes
-                            // wraps this length byte. The bytes that follow then desynchronise the
-                            // reader.
+                            // No setter bounds each key's byte length, so a key over 255 bytes,
+                            // which this length byte cannot hold, is refused here.
+                            if (_textKeys_array.Length > 255)
+                            {
+                                throw new System.InvalidOperationException("textKeys element string is too long. Must decode to less than or equal to 255 bytes.");
+                            }
                             writer.Write((byte)_textKeys_array.Length);
                             writer.Write(_textKeys_array);
                         }
