@@ -140,8 +140,12 @@ public class RobotMood
         if (_recentEvents[i] != null)
         {
           byte[] bytesrecentEvents = Encoding.UTF8.GetBytes(_recentEvents[i]);
-          // Event strings are not length-checked by the setter, so a string over 255 UTF-8 bytes
-          // would write a truncated length byte ahead of its full bytes.
+          // Event strings are not length-checked by the setter, so a string over 255 UTF-8 bytes,
+          // which the one-byte length cannot hold, is refused here.
+          if (bytesrecentEvents.Length > 255)
+          {
+            throw new System.InvalidOperationException("recentEvents element string is too long. Must decode to less than or equal to 255 bytes.");
+          }
           writer.Write((byte)bytesrecentEvents.Length);
           writer.Write(bytesrecentEvents);
         }
