@@ -550,9 +550,10 @@ namespace Cyvavio {
           for (int i0 = 0; i0 < _textKeys.Length; ++i0) {
             if (_textKeys[i0] != null) {
               byte[] byteString_textKeys = System.Text.Encoding.UTF8.GetBytes(_textKeys[i0]);
-              // This length is cast to byte without a check, so a key over 255 UTF-8 bytes writes
-              // a wrapped length followed by all of its bytes, and the stream no longer lines up
-              // on read.
+              // The length is one byte, so a key over 255 UTF-8 bytes is refused here.
+              if (byteString_textKeys.Length > 255) {
+                throw new System.InvalidOperationException("textKeys element string is too long. Must decode to less than or equal to 255 bytes.");
+              }
               writer.Write((byte)byteString_textKeys.Length);
               writer.Write(byteString_textKeys);
             } else {
