@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 
 namespace Cyvavio.Tests.PlayCards {
-  // The Sparks view as the hub opens it (issue 16), and the education-mode widget (issue 9).
+  // The Sparks view as the hub opens it, and the education-mode widget.
   public class PlayCardTests {
     static GameObject CreateView(string path) {
       TestHost.Begin();

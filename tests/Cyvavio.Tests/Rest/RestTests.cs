@@ -7,7 +7,7 @@ using UnityEngine.UI;
 using Xunit;
 
 namespace Cyvavio.Tests.Rest {
-  // Issue 12 jobs: the boot Wi-Fi panel, the gradient effect and the trick statistics kept with the profile.
+  // The boot Wi-Fi panel, the gradient effect and the trick statistics kept with the profile.
   public class RestTests {
     static GameObject CreateFromView(string path) {
       TestHost.Begin();

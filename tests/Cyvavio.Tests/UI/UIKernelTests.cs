@@ -6,7 +6,8 @@ using UnityEngine.EventSystems;
 using Xunit;
 
 namespace Cyvavio.Tests.UI {
-  // Issue 5 jobs, from the views under Assets, through the UIManager the start creates.
+  // The modal queue, layout groups, scroll rects, image fades and timers, from the views under Assets, through the
+  // UIManager the start creates.
   public class UIKernelTests {
     // Starts the app as the start program does; returns the toast prefab a spark cell holds.
     static ToastModal StartApp() {

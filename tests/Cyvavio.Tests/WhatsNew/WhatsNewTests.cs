@@ -13,7 +13,7 @@ using UnityEngine.Video;
 using Xunit;
 
 namespace Cyvavio.Tests.WhatsNew {
-  // Issue 11 jobs: What's New modals opened from the shipped data and views.
+  // What's New modals opened from the shipped data and views.
   public class WhatsNewTests {
     static readonly string[] kFeatures = { "NewTricksNote", "FrenchTricksNote", "CodeLabFireTruck", "CozmoPerformsPromo", "CozmoPerformsVideo", "EmailSignUp" };
 
