@@ -21,11 +21,11 @@ public class CozmoCommandBlock {
   }
 
   /// <summary>
-  /// The cast of requestId picks the block kind; a kind with no case here never calls back, so its
+  /// requestId picks the block kind; a kind with no case here never calls back, so its
   /// queue stalls.
   /// </summary>
   public void Execute(string[] args, System.Action callback) {
-    switch ((ExecutionBlock)_BlockData.requestId) {
+    switch (_BlockData.requestId) {
     case ExecutionBlock.PlayAnimation:
       PlayAnimation(args, _Queue, callback);
       break;

@@ -38,7 +38,7 @@ namespace Cozmo.Needs.Sparks.UI {
     }
 
     protected override void ConstructCloseAnimation(Sequence closeAnimation) {
-      closeAnimation.Append(_Anchor.DOAnchorPos(new Vector2(0f, (float)_kOffscreenAnchorPosition), _kTweenTime).SetEase(Ease.InQuad));
+      closeAnimation.Append(_Anchor.DOAnchorPos(new Vector2(0f, _kOffscreenAnchorPosition), _kTweenTime).SetEase(Ease.InQuad));
     }
 
     private void Update() {
