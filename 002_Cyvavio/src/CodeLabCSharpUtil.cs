@@ -50,7 +50,7 @@ public static class CodeLabCSharpUtil {
   }
 
   public static float ClampSpeedInput(float inputSpeed) {
-    float resultSpeed = Mathf.Clamp(inputSpeed, -1000f, kMaxSpeedClamp);
+    float resultSpeed = Mathf.Clamp(inputSpeed, -1.0f * kMaxSpeedClamp, kMaxSpeedClamp);
     return resultSpeed;
   }
 
