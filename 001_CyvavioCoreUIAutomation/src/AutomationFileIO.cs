@@ -99,9 +99,8 @@ namespace Cyvavio.Core.UI.Automation {
     /// </summary>
     public void CreateFolder() {
       // For result folders, _File holds a directory path, not a file path.
-      string filePath = _File;
-      if (!Directory.Exists(filePath)) {
-        Directory.CreateDirectory(filePath);
+      if (!Directory.Exists(_File)) {
+        Directory.CreateDirectory(_File);
       }
     }
 
@@ -110,8 +109,7 @@ namespace Cyvavio.Core.UI.Automation {
     /// </summary>
     /// <param name="stepNumber">Step number.</param>
     public void TakeScreenshot(int stepNumber) {
-      string filePath = _File;
-      Automation.Instance.TakeScreenshot(filePath, stepNumber);
+      Automation.Instance.TakeScreenshot(_File, stepNumber);
     }
   }
 }

@@ -132,9 +132,8 @@ namespace Cyvavio.Core.UI.Automation {
     /// </summary>
     /// <param name="filePath">File path of screenshot to compared against at playback.</param>
     public void RecordScreen(string filePath) {
-      string recordFilePath = filePath;
       // A null object with a path tells step types that this is a screen capture.
-      RecordStep(null, recordFilePath);
+      RecordStep(null, filePath);
     }
   }
 }

@@ -34,8 +34,7 @@ public class UnlockablesManager {
 
   public static UnlockableInfo LoadUnlockableInfo(string name) {
     string json = File.ReadAllText(Path.Combine(Application.streamingAssetsPath, kUnlockablesFolder, name + ".json"));
-    UnlockableInfo info = JsonConvert.DeserializeObject<UnlockableInfo>(json, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto });
-    return info;
+    return JsonConvert.DeserializeObject<UnlockableInfo>(json, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.Auto });
   }
 
   public UnlockableInfo GetUnlockableInfo(UnlockId id, bool suppressError = false) {
