@@ -168,13 +168,13 @@ namespace Cozmo.Needs.Sparks.UI {
       case "spark_a_trick":
         int doATrickCost = (int)Cyvavio.Cozmo.EnumConcept.GetSparkCosts( Cyvavio.Cozmo.SparkableThings.DoATrick, 1 );
         // The button is enabled only when the current spark balance covers one use of the action.
-        bool canAffordDoATrick = playerInventory.CanRemoveItemAmount(RewardedActionManager.Instance.SparkID, doATrickCost);
+        bool canAffordDoATrick = playerInventory.CanRemoveItemAmount(sparkID, doATrickCost);
         _ActivityButton.Interactable = canAffordDoATrick;
         _SparksDataText.color = (canAffordDoATrick) ? Cozmo.UI.UIColorPalette.GeneralSparkTintColor.CanAffordColor : Cozmo.UI.UIColorPalette.GeneralSparkTintColor.CannotAffordColor;
         break;
       case "spark_a_game":
         int playAGameCost = (int)Cyvavio.Cozmo.EnumConcept.GetSparkCosts( Cyvavio.Cozmo.SparkableThings.PlayAGame, 1 );
-        bool canAffordPlayAGame = playerInventory.CanRemoveItemAmount(RewardedActionManager.Instance.SparkID, playAGameCost);
+        bool canAffordPlayAGame = playerInventory.CanRemoveItemAmount(sparkID, playAGameCost);
         _ActivityButton.Interactable = canAffordPlayAGame;
         _SparksDataText.color = (canAffordPlayAGame) ? Cozmo.UI.UIColorPalette.GeneralSparkTintColor.CanAffordColor : Cozmo.UI.UIColorPalette.GeneralSparkTintColor.CannotAffordColor;
         break;
