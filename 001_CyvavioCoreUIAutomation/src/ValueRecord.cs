@@ -30,7 +30,7 @@ namespace Cyvavio.Core.UI.Automation
         private AutomationFileIO _FileRecorder;
         private EventTrigger _CurrentTrigger;
         private EventTrigger.Entry _CurrentEntry;
-        private UnityEngine.Object _curPInfo;
+        private UnityEngine.Object _ValueBasedObj;
 
         public override bool InvokeRecord(float TimePassedSinceLast , AutomationFileIO FileRecorder , UnityEngine.Object obj = null , string path = null) {
             _FileRecorder = FileRecorder;
@@ -50,10 +50,10 @@ namespace Cyvavio.Core.UI.Automation
                 AutomationValueComponent newObj = selectedGameObject.GetComponent<AutomationValueComponent>();
                 if (newObj != null && Input.GetMouseButtonDown(0)) {
                     _Time = TimePassedSinceLast;
-                    _curPInfo = newObj.ValueBasedObj;
+                    _ValueBasedObj = newObj.ValueBasedObj;
                     // ValueBasedObj must expose a public property named value that holds a float,
                     // or this read throws.
-                    _Values.Add((float) _curPInfo.GetType().GetProperty("value").GetValue(_curPInfo,null));
+                    _Values.Add((float) _ValueBasedObj.GetType().GetProperty("value").GetValue(_ValueBasedObj,null));
                     AddEventListener(newObj,EventTriggerType.PointerUp,PointerUpHandler);
                     return true;
                 }
@@ -61,7 +61,7 @@ namespace Cyvavio.Core.UI.Automation
             // A non-empty list means a press is still open, so each later call adds one sample
             // until release.
             if (_Values.Count != 0) {
-                _Values.Add((float) _curPInfo.GetType().GetProperty("value").GetValue(_curPInfo,null));
+                _Values.Add((float) _ValueBasedObj.GetType().GetProperty("value").GetValue(_ValueBasedObj,null));
             }
             return false;
         }

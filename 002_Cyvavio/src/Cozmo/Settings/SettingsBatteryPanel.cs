@@ -77,11 +77,11 @@ namespace Cozmo.Settings {
     }
 
     private void UpdateCozmoBatteryLevel() {
-      var _BatteryVoltage = _Robot.BatteryVoltage;
-      if (_BatteryVoltage >= _kHighBatteryCozmoThreshold) {
+      var batteryVoltage = _Robot.BatteryVoltage;
+      if (batteryVoltage >= _kHighBatteryCozmoThreshold) {
         SetTextHigh(_CozmoBatteryText);
       }
-      else if (_BatteryVoltage >= _kMediumBatteryCozmoThreshold) {
+      else if (batteryVoltage >= _kMediumBatteryCozmoThreshold) {
         SetTextMedium(_CozmoBatteryText);
       }
       else {
@@ -92,11 +92,11 @@ namespace Cozmo.Settings {
     private void UpdateCubeBatteryLevel(ObjectType cube) {
       // The enum offset indexes both the level array and _CubeBatteryTexts, so the text list must
       // be in cube order and have at least three entries.
-      var _BatteryPercent = _CubeBatteryLevels[cube - ObjectType.Block_LIGHTCUBE1];
-      if (_BatteryPercent >= _kHighCubeBatteryLevelThreshold) {
+      var batteryLevel = _CubeBatteryLevels[cube - ObjectType.Block_LIGHTCUBE1];
+      if (batteryLevel >= _kHighCubeBatteryLevelThreshold) {
         SetTextHigh(_CubeBatteryTexts[cube - ObjectType.Block_LIGHTCUBE1]);
       }
-      else if (_BatteryPercent >= _kMediumCubeBatteryLevelThreshold) {
+      else if (batteryLevel >= _kMediumCubeBatteryLevelThreshold) {
         SetTextMedium(_CubeBatteryTexts[cube - ObjectType.Block_LIGHTCUBE1]);
       }
       else {

@@ -127,7 +127,7 @@ namespace Cozmo.Needs.UI {
       if (_LoadedCardData != null) {
         return _LoadedCardData;
       }
-      string kCarouselDataText = _CarouselCardData.text;
+      string carouselDataText = _CarouselCardData.text;
 
       try {
         JsonSerializerSettings settings = new JsonSerializerSettings() {
@@ -135,7 +135,7 @@ namespace Cozmo.Needs.UI {
           TypeNameAssemblyFormat = FormatterAssemblyStyle.Full
         };
 
-        _LoadedCardData = JsonConvert.DeserializeObject<NeedsHubCarouselData>(kCarouselDataText, settings);
+        _LoadedCardData = JsonConvert.DeserializeObject<NeedsHubCarouselData>(carouselDataText, settings);
       }
       catch (Exception e) {
         DAS.Error("NeedsHubView.LoadCarouselCardData.JsonFileCorrupt",
