@@ -2,11 +2,15 @@ using System;
 namespace ScriptedSequences
 {
     /// <summary>
-    /// A token that yields a Value of type T. The callback receives the typed token.
+    /// The base of all tokens. Check IsReady before reading Success and Error. OnAbort is raised
+    /// through Abort.
     /// </summary>
-    public interface IAsyncToken<T> : IAsyncToken
+    public interface IAsyncToken
     {
-        T Value { get; }
-        void Ready(Action<IAsyncToken<T>> callback);
+        event Action OnAbort;
+        bool Success { get; }
+        Exception Error { get; }
+        bool IsReady { get; }
+        void Abort();
     }
 }
