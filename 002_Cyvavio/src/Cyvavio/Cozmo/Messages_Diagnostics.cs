@@ -352,10 +352,10 @@ namespace Cyvavio.Cozmo.ExternalInterface
       // A count of zero, and a null array at pack time, both unpack to an empty array rather than
       // null.
       _sdkStatus = new string[sdkStatusLength];
-      for (int i_3072 = 0; i_3072 < sdkStatusLength; i_3072++) {
+      for (int i = 0; i < sdkStatusLength; i++) {
         int sdkStatusStringLength = reader.ReadByte();
         byte[] sdkStatusStringBytes = reader.ReadBytes(sdkStatusStringLength);
-        _sdkStatus[i_3072] = System.Text.Encoding.UTF8.GetString(sdkStatusStringBytes);
+        _sdkStatus[i] = System.Text.Encoding.UTF8.GetString(sdkStatusStringBytes);
       }
       _numTimesConnected = reader.ReadUInt32();
       _timeInSdkMode_s = reader.ReadSingle();
@@ -373,18 +373,18 @@ namespace Cyvavio.Cozmo.ExternalInterface
       _connectionStatus.Pack(writer);
       if (_sdkStatus != null) {
         writer.Write((byte)_sdkStatus.Length);
-        for (int i_3072 = 0; i_3072 < _sdkStatus.Length; ++i_3072) {
+        for (int i = 0; i < _sdkStatus.Length; ++i) {
           // Null elements are written as zero-length strings and come back as empty strings.
-          if (_sdkStatus[i_3072] != null) {
-            var _sdkStatus__i_3072__bytes = System.Text.Encoding.UTF8.GetBytes(_sdkStatus[i_3072]);
+          if (_sdkStatus[i] != null) {
+            var sdkStatusStringBytes = System.Text.Encoding.UTF8.GetBytes(_sdkStatus[i]);
             // Element strings are not limited by the setter, so a string over 255 bytes is
             // refused here because its length prefix is a single byte.
-            if (_sdkStatus__i_3072__bytes.Length > 255) {
+            if (sdkStatusStringBytes.Length > 255) {
               throw new System.InvalidOperationException("sdkStatus element string is too long. Must decode to less than or equal" +
                 " to 255 bytes.");
             }
-            writer.Write((byte)_sdkStatus__i_3072__bytes.Length);
-            writer.Write(_sdkStatus__i_3072__bytes);
+            writer.Write((byte)sdkStatusStringBytes.Length);
+            writer.Write(sdkStatusStringBytes);
           }else{
             writer.Write((byte)0);
           }
@@ -406,10 +406,10 @@ namespace Cyvavio.Cozmo.ExternalInterface
         ret += connectionStatus.Size;
         ret += 1;
         if (sdkStatus != null) {
-          for (int i_3072 = 0; i_3072 < sdkStatus.Length; ++i_3072) {
+          for (int i = 0; i < sdkStatus.Length; ++i) {
             ret += 1;
-            if (sdkStatus[i_3072] != null) {
-              ret += System.Text.Encoding.UTF8.GetByteCount(sdkStatus[i_3072]);
+            if (sdkStatus[i] != null) {
+              ret += System.Text.Encoding.UTF8.GetByteCount(sdkStatus[i]);
             }
           }
         }

@@ -96,10 +96,10 @@ public bool Equals(ExecuteBehaviorByExecutableType p) {
 public override int GetHashCode() {
   unchecked {
     // Example: type 2 and numRuns -1 give (17*23+2)*23-1 = 9038.
-    int h264 = 17;
-    h264 = h264 * 23 + _behaviorType.GetHashCode();
-    h264 = h264 * 23 + _numRuns.GetHashCode();
-    return h264;
+    int hash = 17;
+    hash = hash * 23 + _behaviorType.GetHashCode();
+    hash = hash * 23 + _numRuns.GetHashCode();
+    return hash;
   }
 }
 } // end of class ExecuteBehaviorByExecutableType

@@ -103,13 +103,13 @@ namespace Cyvavio.Cozmo.ExternalInterface
           {
             // Each name must stay within 255 UTF-8 bytes, because its length is one byte; the
             // setter checks only the element count, so a longer name is refused here.
-            byte[] ___behaviors_i_bytes = System.Text.Encoding.UTF8.GetBytes(_behaviors[i]);
-            if (___behaviors_i_bytes.Length > 255)
+            byte[] _behaviors_i_bytes = System.Text.Encoding.UTF8.GetBytes(_behaviors[i]);
+            if (_behaviors_i_bytes.Length > 255)
             {
               throw new InvalidOperationException("behaviors element string is too long. Must decode to less than or equal to 255 bytes.");
             }
-            writer.Write((byte)___behaviors_i_bytes.Length);
-            writer.Write(___behaviors_i_bytes);
+            writer.Write((byte)_behaviors_i_bytes.Length);
+            writer.Write(_behaviors_i_bytes);
           }
           else
           {
