@@ -84,7 +84,7 @@ public class ObjectAccelState {
     }
 
     public void Pack(BinaryWriter writer) {
-      writer.Write((UInt32)_objectID);
+      writer.Write(_objectID);
       // The nested record writes itself straight after the ID, with no length prefix, so Unpack
       // must read it in the same place.
       _accel.Pack(writer);

@@ -95,9 +95,9 @@ public class ObjectConnectionState {
     }
 
     public void Pack(BinaryWriter writer) {
-      writer.Write((UInt32)_activeID);
+      writer.Write(_activeID);
       writer.Write((Int32)_objectType);
-      writer.Write((Boolean)_connected);
+      writer.Write(_connected);
     }
 
     /// <summary>

@@ -78,8 +78,8 @@ public class ObjectMovingState {
     }
 
     public void Pack(BinaryWriter writer) {
-      writer.Write((UInt32)_activeID);
-      writer.Write((Boolean)_moving);
+      writer.Write(_activeID);
+      writer.Write(_moving);
     }
 
     /// <summary>

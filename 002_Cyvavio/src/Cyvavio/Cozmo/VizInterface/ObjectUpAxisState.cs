@@ -75,7 +75,7 @@ public class ObjectUpAxisState {
     }
 
     public void Pack(BinaryWriter writer) {
-      writer.Write((UInt32)_activeID);
+      writer.Write(_activeID);
       // Narrowing to byte drops the high bits of any enum value above 255.
       writer.Write((byte)_upAxis);
     }

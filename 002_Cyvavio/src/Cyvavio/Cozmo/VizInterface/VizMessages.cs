@@ -14,13 +14,13 @@ namespace Cyvavio.Cozmo.VizInterface
     private UInt32 _labelID;
     public UInt32 labelID {
       get { return _labelID; }
-      set { _labelID = (UInt32)value; }
+      set { _labelID = value; }
     }
 
     private UInt32 _colorID;
     public UInt32 colorID {
       get { return _colorID; }
-      set { _colorID = (UInt32)value; }
+      set { _colorID = value; }
     }
 
     private string _text;
@@ -80,10 +80,10 @@ namespace Cyvavio.Cozmo.VizInterface
     /// already caps the read at 255 bytes.
     /// </summary>
     public void Unpack(BinaryReader reader) {
-      _labelID = (UInt32)(reader.ReadUInt32());
-      _colorID = (UInt32)(reader.ReadUInt32());
+      _labelID = reader.ReadUInt32();
+      _colorID = reader.ReadUInt32();
       // The length prefix is unsigned, so the value ranges from 0 to 255.
-      int text_length = (int)reader.ReadByte();
+      int text_length = reader.ReadByte();
       // ReadBytes returns a shorter array, rather than throwing, when the stream ends early. In
       // that case the text holds only the bytes that were actually present.
       byte[] text_bytes = reader.ReadBytes(text_length);
@@ -213,25 +213,25 @@ namespace Cyvavio.Cozmo.VizInterface
     private float _x_dist;
     public float x_dist {
       get { return _x_dist; }
-      set { _x_dist = (float)value; }
+      set { _x_dist = value; }
     }
 
     private float _y_dist;
     public float y_dist {
       get { return _y_dist; }
-      set { _y_dist = (float)value; }
+      set { _y_dist = value; }
     }
 
     private float _z_dist;
     public float z_dist {
       get { return _z_dist; }
-      set { _z_dist = (float)value; }
+      set { _z_dist = value; }
     }
 
     private float _angle;
     public float angle {
       get { return _angle; }
-      set { _angle = (float)value; }
+      set { _angle = value; }
     }
 
 
@@ -268,10 +268,10 @@ namespace Cyvavio.Cozmo.VizInterface
 
     public void Unpack(BinaryReader reader) {
       // Reads in the same order Pack writes. Reordering either side breaks the exchange.
-      _x_dist = (float)(reader.ReadSingle());
-      _y_dist = (float)(reader.ReadSingle());
-      _z_dist = (float)(reader.ReadSingle());
-      _angle = (float)(reader.ReadSingle());
+      _x_dist = reader.ReadSingle();
+      _y_dist = reader.ReadSingle();
+      _z_dist = reader.ReadSingle();
+      _angle = reader.ReadSingle();
     }
 
     public void Pack(Stream stream) {
@@ -377,13 +377,13 @@ namespace Cyvavio.Cozmo.VizInterface
     private float _gain;
     public float gain {
       get { return _gain; }
-      set { _gain = (float)value; }
+      set { _gain = value; }
     }
 
     private UInt16 _exposure_ms;
     public UInt16 exposure_ms {
       get { return _exposure_ms; }
-      set { _exposure_ms = (UInt16)value; }
+      set { _exposure_ms = value; }
     }
 
 
@@ -416,8 +416,8 @@ namespace Cyvavio.Cozmo.VizInterface
 
     public void Unpack(BinaryReader reader) {
       // Field order and widths must mirror Pack: the float first, then the UInt16.
-      _gain = (float)(reader.ReadSingle());
-      _exposure_ms = (UInt16)(reader.ReadUInt16());
+      _gain = reader.ReadSingle();
+      _exposure_ms = reader.ReadUInt16();
     }
 
     public void Pack(Stream stream) {
@@ -512,55 +512,55 @@ namespace Cyvavio.Cozmo.VizInterface
     private Int16 _topLeft_x;
     public Int16 topLeft_x {
       get { return _topLeft_x; }
-      set { _topLeft_x = (Int16)value; }
+      set { _topLeft_x = value; }
     }
 
     private Int16 _topLeft_y;
     public Int16 topLeft_y {
       get { return _topLeft_y; }
-      set { _topLeft_y = (Int16)value; }
+      set { _topLeft_y = value; }
     }
 
     private Int16 _topRight_x;
     public Int16 topRight_x {
       get { return _topRight_x; }
-      set { _topRight_x = (Int16)value; }
+      set { _topRight_x = value; }
     }
 
     private Int16 _topRight_y;
     public Int16 topRight_y {
       get { return _topRight_y; }
-      set { _topRight_y = (Int16)value; }
+      set { _topRight_y = value; }
     }
 
     private Int16 _bottomRight_x;
     public Int16 bottomRight_x {
       get { return _bottomRight_x; }
-      set { _bottomRight_x = (Int16)value; }
+      set { _bottomRight_x = value; }
     }
 
     private Int16 _bottomRight_y;
     public Int16 bottomRight_y {
       get { return _bottomRight_y; }
-      set { _bottomRight_y = (Int16)value; }
+      set { _bottomRight_y = value; }
     }
 
     private Int16 _bottomLeft_x;
     public Int16 bottomLeft_x {
       get { return _bottomLeft_x; }
-      set { _bottomLeft_x = (Int16)value; }
+      set { _bottomLeft_x = value; }
     }
 
     private Int16 _bottomLeft_y;
     public Int16 bottomLeft_y {
       get { return _bottomLeft_y; }
-      set { _bottomLeft_y = (Int16)value; }
+      set { _bottomLeft_y = value; }
     }
 
     private sbyte _verified;
     public sbyte verified {
       get { return _verified; }
-      set { _verified = (sbyte)value; }
+      set { _verified = value; }
     }
 
 
@@ -610,17 +610,17 @@ namespace Cyvavio.Cozmo.VizInterface
     /// rather than failing.
     /// </summary>
     public void Unpack(BinaryReader reader) {
-      _topLeft_x = (Int16)(reader.ReadInt16());
-      _topLeft_y = (Int16)(reader.ReadInt16());
-      _topRight_x = (Int16)(reader.ReadInt16());
-      _topRight_y = (Int16)(reader.ReadInt16());
-      _bottomRight_x = (Int16)(reader.ReadInt16());
-      _bottomRight_y = (Int16)(reader.ReadInt16());
-      _bottomLeft_x = (Int16)(reader.ReadInt16());
-      _bottomLeft_y = (Int16)(reader.ReadInt16());
+      _topLeft_x = reader.ReadInt16();
+      _topLeft_y = reader.ReadInt16();
+      _topRight_x = reader.ReadInt16();
+      _topRight_y = reader.ReadInt16();
+      _bottomRight_x = reader.ReadInt16();
+      _bottomRight_y = reader.ReadInt16();
+      _bottomLeft_x = reader.ReadInt16();
+      _bottomLeft_y = reader.ReadInt16();
       // The verified byte is kept as a signed value. It is compared and hashed as read, with no
       // reduction to true or false.
-      _verified = (sbyte)(reader.ReadSByte());
+      _verified = reader.ReadSByte();
     }
 
     public void Pack(Stream stream) {
@@ -737,7 +737,7 @@ namespace Cyvavio.Cozmo.VizInterface
     private sbyte _show;
     public sbyte show {
       get { return _show; }
-      set { _show = (sbyte)value; }
+      set { _show = value; }
     }
 
 
@@ -768,7 +768,7 @@ namespace Cyvavio.Cozmo.VizInterface
 
     public void Unpack(BinaryReader reader) {
       // Any byte value is accepted. Values other than 0 and 1 are kept as they are.
-      _show = (sbyte)(reader.ReadSByte());
+      _show = reader.ReadSByte();
     }
 
     public void Pack(Stream stream) {
@@ -851,49 +851,49 @@ namespace Cyvavio.Cozmo.VizInterface
     private Int16 _topLeft_x;
     public Int16 topLeft_x {
       get { return _topLeft_x; }
-      set { _topLeft_x = (Int16)value; }
+      set { _topLeft_x = value; }
     }
 
     private Int16 _topLeft_y;
     public Int16 topLeft_y {
       get { return _topLeft_y; }
-      set { _topLeft_y = (Int16)value; }
+      set { _topLeft_y = value; }
     }
 
     private Int16 _topRight_x;
     public Int16 topRight_x {
       get { return _topRight_x; }
-      set { _topRight_x = (Int16)value; }
+      set { _topRight_x = value; }
     }
 
     private Int16 _topRight_y;
     public Int16 topRight_y {
       get { return _topRight_y; }
-      set { _topRight_y = (Int16)value; }
+      set { _topRight_y = value; }
     }
 
     private Int16 _bottomRight_x;
     public Int16 bottomRight_x {
       get { return _bottomRight_x; }
-      set { _bottomRight_x = (Int16)value; }
+      set { _bottomRight_x = value; }
     }
 
     private Int16 _bottomRight_y;
     public Int16 bottomRight_y {
       get { return _bottomRight_y; }
-      set { _bottomRight_y = (Int16)value; }
+      set { _bottomRight_y = value; }
     }
 
     private Int16 _bottomLeft_x;
     public Int16 bottomLeft_x {
       get { return _bottomLeft_x; }
-      set { _bottomLeft_x = (Int16)value; }
+      set { _bottomLeft_x = value; }
     }
 
     private Int16 _bottomLeft_y;
     public Int16 bottomLeft_y {
       get { return _bottomLeft_y; }
-      set { _bottomLeft_y = (Int16)value; }
+      set { _bottomLeft_y = value; }
     }
 
 
@@ -940,14 +940,14 @@ namespace Cyvavio.Cozmo.VizInterface
     /// The read order must match Pack exactly, because the stream carries no field tags.
     /// </summary>
     public void Unpack(BinaryReader reader) {
-      _topLeft_x = (Int16)(reader.ReadInt16());
-      _topLeft_y = (Int16)(reader.ReadInt16());
-      _topRight_x = (Int16)(reader.ReadInt16());
-      _topRight_y = (Int16)(reader.ReadInt16());
-      _bottomRight_x = (Int16)(reader.ReadInt16());
-      _bottomRight_y = (Int16)(reader.ReadInt16());
-      _bottomLeft_x = (Int16)(reader.ReadInt16());
-      _bottomLeft_y = (Int16)(reader.ReadInt16());
+      _topLeft_x = reader.ReadInt16();
+      _topLeft_y = reader.ReadInt16();
+      _topRight_x = reader.ReadInt16();
+      _topRight_y = reader.ReadInt16();
+      _bottomRight_x = reader.ReadInt16();
+      _bottomRight_y = reader.ReadInt16();
+      _bottomLeft_x = reader.ReadInt16();
+      _bottomLeft_y = reader.ReadInt16();
     }
 
     public void Pack(Stream stream) {
@@ -1060,31 +1060,31 @@ namespace Cyvavio.Cozmo.VizInterface
     private UInt16 _x_upperLeft;
     public UInt16 x_upperLeft {
       get { return _x_upperLeft; }
-      set { _x_upperLeft = (UInt16)value; }
+      set { _x_upperLeft = value; }
     }
 
     private UInt16 _y_upperLeft;
     public UInt16 y_upperLeft {
       get { return _y_upperLeft; }
-      set { _y_upperLeft = (UInt16)value; }
+      set { _y_upperLeft = value; }
     }
 
     private UInt16 _width;
     public UInt16 width {
       get { return _width; }
-      set { _width = (UInt16)value; }
+      set { _width = value; }
     }
 
     private UInt16 _height;
     public UInt16 height {
       get { return _height; }
-      set { _height = (UInt16)value; }
+      set { _height = value; }
     }
 
     private bool _visualize;
     public bool visualize {
       get { return _visualize; }
-      set { _visualize = (bool)value; }
+      set { _visualize = value; }
     }
 
 
@@ -1122,13 +1122,13 @@ namespace Cyvavio.Cozmo.VizInterface
     }
 
     public void Unpack(BinaryReader reader) {
-      _x_upperLeft = (UInt16)(reader.ReadUInt16());
-      _y_upperLeft = (UInt16)(reader.ReadUInt16());
-      _width = (UInt16)(reader.ReadUInt16());
-      _height = (UInt16)(reader.ReadUInt16());
+      _x_upperLeft = reader.ReadUInt16();
+      _y_upperLeft = reader.ReadUInt16();
+      _width = reader.ReadUInt16();
+      _height = reader.ReadUInt16();
       // ReadBoolean treats any nonzero byte as true, while Pack always writes 0 or 1. A stray
       // value such as 2 therefore re-packs as 1.
-      _visualize = (bool)(reader.ReadBoolean());
+      _visualize = reader.ReadBoolean();
     }
 
     public void Pack(Stream stream) {
