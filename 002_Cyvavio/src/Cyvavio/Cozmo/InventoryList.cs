@@ -80,7 +80,7 @@ namespace Cyvavio.Cozmo {
     public void Pack(System.IO.BinaryWriter writer) {
       // Slot order on the wire is index order 0..63, matching Unpack.
       for (int i_1 = 0; i_1 < 64; i_1++) {
-        writer.Write((int)(_inventoryItemAmount[i_1]));
+        writer.Write(_inventoryItemAmount[i_1]);
       }
     }
 

@@ -148,15 +148,15 @@ namespace Cyvavio.Cozmo {
 
     // Pack to writer.
     public void Pack(System.IO.BinaryWriter writer) {
-      // The casts match the field types, so each field writes its natural width. The order must
+      // Each field writes its natural width. The order must
       // match Unpack.
-      writer.Write((ushort)(_onColor));
-      writer.Write((ushort)(_offColor));
-      writer.Write((byte)(_onFrames));
-      writer.Write((byte)(_offFrames));
-      writer.Write((byte)(_transitionOnFrames));
-      writer.Write((byte)(_transitionOffFrames));
-      writer.Write((short)(_offset));
+      writer.Write(_onColor);
+      writer.Write(_offColor);
+      writer.Write(_onFrames);
+      writer.Write(_offFrames);
+      writer.Write(_transitionOnFrames);
+      writer.Write(_transitionOffFrames);
+      writer.Write(_offset);
     }
 
     // Get the size of this message.

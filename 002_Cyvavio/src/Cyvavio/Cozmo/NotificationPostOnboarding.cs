@@ -62,7 +62,7 @@ public class NotificationPostOnboarding {
   }
 
   public void Pack(BinaryWriter writer) {
-    writer.Write((int)this._numDaysStartAfter);
+    writer.Write(this._numDaysStartAfter);
   }
 
   /// <summary>

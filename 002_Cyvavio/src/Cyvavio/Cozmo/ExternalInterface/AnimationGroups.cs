@@ -44,7 +44,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
     public void Unpack(System.IO.BinaryReader reader) {
       // Fields are read in the same order Pack writes them; changing either order breaks the other
       // side.
-      _enableAutoExposure = (bool)reader.ReadBoolean();
+      _enableAutoExposure = reader.ReadBoolean();
       _exposure_ms = reader.ReadUInt16();
       _gain = reader.ReadSingle();
     }
@@ -57,7 +57,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
     }
 
     public void Pack(System.IO.BinaryWriter writer) {
-      writer.Write((bool)_enableAutoExposure);
+      writer.Write(_enableAutoExposure);
       writer.Write(_exposure_ms);
       writer.Write(_gain);
     }

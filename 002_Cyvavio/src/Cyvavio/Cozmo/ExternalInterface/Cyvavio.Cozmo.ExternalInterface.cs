@@ -814,7 +814,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       byte name_length = reader.ReadByte();
       // BinaryReader.ReadBytes returns fewer bytes than asked if the stream ends early. A
       // truncated name is then decoded without an error, and the next reads throw instead.
-      byte[] name_char_array = reader.ReadBytes((int)(name_length));
+      byte[] name_char_array = reader.ReadBytes(name_length);
       _name = System.Text.Encoding.UTF8.GetString(name_char_array);
       // The expression travels as one signed byte. Pack writes it with an sbyte cast, and both
       // sides must keep the same width or every later field shifts.

@@ -9,7 +9,7 @@ private ExecutableBehaviorType _behaviorType;
 /// <summary>
 /// -1 is the default run count.
 /// </summary>
-private Int32 _numRuns = ((Int32)(-1));
+private Int32 _numRuns = -1;
 public ExecuteBehaviorByExecutableType() {
 }
 public ExecuteBehaviorByExecutableType(ExecutableBehaviorType behaviorType, Int32 numRuns) {
@@ -54,7 +54,7 @@ public void Pack(BinaryWriter writer) {
   // Casting to Byte keeps only the low eight bits, so a behaviour type value above 255 would not
   // survive a round trip.
   writer.Write((Byte)_behaviorType);
-  writer.Write((Int32)_numRuns);
+  writer.Write(_numRuns);
 }
 /// <summary>
 /// Fixed at 5 bytes: 1 for the type plus 4 for numRuns. Update this if a field is added.

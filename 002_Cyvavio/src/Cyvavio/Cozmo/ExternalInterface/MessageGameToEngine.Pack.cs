@@ -18,7 +18,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       // the bytes after it. The (byte) cast keeps only the low eight bits, so each tag value has
       // to stay within 0 to 255 to be written as itself. For example, a value of 256 would go out
       // as 0.
-      writer.Write((byte)(Tag)this.GetTag());
+      writer.Write((byte)this.GetTag());
       // GetTag() is called a second time here, so the tag written above and the case chosen below
       // match only if the tag does not change between the two calls. There is no default case. A
       // tag with no case here writes the tag byte alone and returns without throwing.

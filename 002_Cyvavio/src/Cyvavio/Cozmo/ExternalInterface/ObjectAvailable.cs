@@ -44,8 +44,8 @@ namespace Cyvavio.Cozmo.ExternalInterface
 
     public ObjectType objectType {
       get { return _objectType; }
-      // The cast is a no-op, so any integer value of the enum is accepted without range checking.
-      set { _objectType = (ObjectType)value; }
+      // Any integer value of the enum is accepted without range checking.
+      set { _objectType = value; }
     }
 
     public sbyte rssi {

@@ -47,12 +47,12 @@ namespace Cyvavio.Cozmo.ExternalInterface
 
     public ObjectFamily objectFamily {
       get { return _objectFamily; }
-      set { _objectFamily = (ObjectFamily)value; }
+      set { _objectFamily = value; }
     }
 
     public ObjectType objectType {
       get { return _objectType; }
-      set { _objectType = (ObjectType)value; }
+      set { _objectType = value; }
     }
 
     public Int32 objectID {

@@ -56,12 +56,12 @@ namespace Cyvavio.Cozmo.ExternalInterface
 
     public ObjectFamily objectFamily {
       get { return _objectFamily; }
-      set { _objectFamily = (ObjectFamily)value; }
+      set { _objectFamily = value; }
     }
 
     public ObjectType objectType {
       get { return _objectType; }
-      set { _objectType = (ObjectType)value; }
+      set { _objectType = value; }
     }
 
     /// <summary>
@@ -79,7 +79,7 @@ namespace Cyvavio.Cozmo.ExternalInterface
 
     public PoseState poseState {
       get { return _poseState; }
-      set { _poseState = (PoseState)value; }
+      set { _poseState = value; }
     }
 
     public bool isConnected {

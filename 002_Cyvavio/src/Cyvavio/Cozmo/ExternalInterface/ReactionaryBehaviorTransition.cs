@@ -33,8 +33,8 @@ namespace Cyvavio.Cozmo.ExternalInterface
     // Properties.
     public ReactionTrigger reactionaryBehaviorTrigger {
       get { return _reactionaryBehaviorTrigger; }
-      // The cast accepts any value of the enum's underlying type, with no range checking.
-      set { _reactionaryBehaviorTrigger = (ReactionTrigger)value; }
+      // Any value of the enum's underlying type is accepted, with no range checking.
+      set { _reactionaryBehaviorTrigger = value; }
     }
 
     public bool behaviorStarted {

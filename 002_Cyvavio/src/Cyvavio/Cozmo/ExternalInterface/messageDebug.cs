@@ -762,7 +762,7 @@ public class PyramidPreReqState {
   }
 
   public void Pack(BinaryWriter writer) {
-    writer.Write((bool)(_areCubesUpright));
+    writer.Write(_areCubesUpright);
   }
 
   public int Size {
@@ -909,7 +909,7 @@ public class GuardDogEnd {
   }
 
   public void Pack(BinaryWriter writer) {
-    writer.Write((bool)(_success));
+    writer.Write(_success);
   }
 
   public int Size {

@@ -246,26 +246,26 @@ namespace Cyvavio.Cozmo.RobotInterface {
       // The write order must mirror Unpack exactly: aX, aY, aZ, gX, gY, gZ, then seqId, chunkId,
       // totalNumChunks.
       for (int i_1 = 0; i_1 < 8; i_1++) {
-        writer.Write((float)(_aX[i_1]));
+        writer.Write(_aX[i_1]);
       }
       for (int i_1 = 0; i_1 < 8; i_1++) {
-        writer.Write((float)(_aY[i_1]));
+        writer.Write(_aY[i_1]);
       }
       for (int i_1 = 0; i_1 < 8; i_1++) {
-        writer.Write((float)(_aZ[i_1]));
+        writer.Write(_aZ[i_1]);
       }
       for (int i_1 = 0; i_1 < 8; i_1++) {
-        writer.Write((float)(_gX[i_1]));
+        writer.Write(_gX[i_1]);
       }
       for (int i_1 = 0; i_1 < 8; i_1++) {
-        writer.Write((float)(_gY[i_1]));
+        writer.Write(_gY[i_1]);
       }
       for (int i_1 = 0; i_1 < 8; i_1++) {
-        writer.Write((float)(_gZ[i_1]));
+        writer.Write(_gZ[i_1]);
       }
-      writer.Write((byte)(_seqId));
-      writer.Write((byte)(_chunkId));
-      writer.Write((byte)(_totalNumChunks));
+      writer.Write(_seqId);
+      writer.Write(_chunkId);
+      writer.Write(_totalNumChunks);
     }
 
     // Get the size of this message.

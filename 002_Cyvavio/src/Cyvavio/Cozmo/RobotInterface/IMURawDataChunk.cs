@@ -142,13 +142,13 @@ namespace Cyvavio.Cozmo.RobotInterface {
       // Writes g then a then order then timestamp. Unpack reads in this same order, so the two
       // must change together.
       for (int i_1 = 0; i_1 < 3; i_1++) {
-        writer.Write((short)(_g[i_1]));
+        writer.Write(_g[i_1]);
       }
       for (int i_1 = 0; i_1 < 3; i_1++) {
-        writer.Write((short)(_a[i_1]));
+        writer.Write(_a[i_1]);
       }
-      writer.Write((byte)(_order));
-      writer.Write((byte)(_timestamp));
+      writer.Write(_order);
+      writer.Write(_timestamp);
     }
 
     // Get the size of this message.

@@ -65,7 +65,7 @@ namespace Cyvavio.Cozmo.RobotInterface {
 
     // Pack to writer.
     public void Pack(System.IO.BinaryWriter writer) {
-      writer.Write((float)(_temperature_degC));
+      writer.Write(_temperature_degC);
     }
 
     // Get the size of this message.
