@@ -159,7 +159,7 @@ public class ConsoleVarUnion
       case Tag.varFunction:
       {
         // The string length prefix is one byte, so at most 255 UTF-8 bytes are read.
-        int arraySize1 = (int) reader.ReadByte();
+        int arraySize1 = reader.ReadByte();
         byte[] bytesToDecode1 = reader.ReadBytes( arraySize1 );
         varFunction = System.Text.Encoding.UTF8.GetString( bytesToDecode1 );
         break;

@@ -50,7 +50,7 @@ public class DeviceDataPair
   public void Unpack(BinaryReader reader) {
     // The type byte is cast without range checking, so unknown values pass through.
     _dataType = (DeviceDataType) reader.ReadByte();
-    int arraySize1 = (int) reader.ReadByte();
+    int arraySize1 = reader.ReadByte();
     byte[] bytesToDecode1 = reader.ReadBytes( arraySize1 );
     // A null value is written as length 0 and so unpacks as an empty string, not null.
     _dataValue = System.Text.Encoding.UTF8.GetString( bytesToDecode1 );

@@ -68,7 +68,7 @@ namespace Cyvavio {
         {
 
           byte __lockNameStringLength = reader.ReadByte();
-          byte[] __lockNameStringBuffer = reader.ReadBytes((int)__lockNameStringLength);
+          byte[] __lockNameStringBuffer = reader.ReadBytes(__lockNameStringLength);
           _lockName = System.Text.Encoding.UTF8.GetString(__lockNameStringBuffer);
         }
 

@@ -95,7 +95,7 @@ public class EnrolledFaceStorage
   public void Unpack(BinaryReader reader) {
     _enrollmentTimeCount = reader.ReadInt64(); // system timestamp of initial enrollment
     _lastDataUpdateTimeCount = reader.ReadInt64(); // system timestamp of last update
-    int arraySize1 = (int) reader.ReadByte();
+    int arraySize1 = reader.ReadByte();
     // A count of 0 yields an empty array, never null, so a null array does not round-trip as null.
     _albumEntryUpdateTimes = new long[arraySize1];
     for( int i = 0; i < arraySize1; ++i)
@@ -103,13 +103,13 @@ public class EnrolledFaceStorage
       _albumEntryUpdateTimes[i] = reader.ReadInt64();
     }
     _faceID = reader.ReadInt32();
-    int arraySize2 = (int) reader.ReadByte();
+    int arraySize2 = reader.ReadByte();
     _albumEntries = new int[arraySize2];
     for( int i = 0; i < arraySize2; ++i)
     {
       _albumEntries[i] = reader.ReadInt32();
     }
-    int arraySize3 = (int) reader.ReadByte();
+    int arraySize3 = reader.ReadByte();
     byte[] bytesToDecode3 = reader.ReadBytes( arraySize3 );
     // A name packed as null comes back as an empty string, which Equals treats as different from
     // null.

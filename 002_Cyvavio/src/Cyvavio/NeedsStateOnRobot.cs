@@ -21,8 +21,8 @@ public partial class NeedsStateOnRobot {
   public NeedsStateOnRobot() {
     // Both arrays start at the fixed lengths the setters demand, so Pack never indexes past their
     // end on a fresh instance.
-    _curNeedLevel = new int[(int)10];
-    _partIsDamaged = new bool[(int)32];
+    _curNeedLevel = new int[10];
+    _partIsDamaged = new bool[32];
   }
 
   // Constructor that takes values for all fields.
@@ -189,13 +189,13 @@ public partial class NeedsStateOnRobot {
     // A new array replaces the old one rather than filling it, so an array handed in earlier is
     // never overwritten.
     _curNeedLevel = new int[10];
-    for (int index = 0; index < (int)10; index++) { 
+    for (int index = 0; index < 10; index++) { 
       _curNeedLevel[index] = reader.ReadInt32();
     }
     _curNeedsUnlockLevel = reader.ReadInt32();
     _numStarsAwarded = reader.ReadInt32();
     _partIsDamaged = new bool[32];
-    for (int index = 0; index < (int)32; index++) { 
+    for (int index = 0; index < 32; index++) { 
       // Any nonzero byte reads back as true.
       _partIsDamaged[index] = reader.ReadBoolean();
     }
@@ -225,12 +225,12 @@ public partial class NeedsStateOnRobot {
     writer.Write(_timeLastWritten);
     // The loop bound is fixed at 10, not the array length. It relies on the setter and
     // constructors keeping the length at 10.
-    for (int index = 0; index < (int)10; index++) { 
+    for (int index = 0; index < 10; index++) { 
       writer.Write(_curNeedLevel[index]);
     }
     writer.Write(_curNeedsUnlockLevel);
     writer.Write(_numStarsAwarded);
-    for (int index = 0; index < (int)32; index++) { 
+    for (int index = 0; index < 32; index++) { 
       writer.Write(_partIsDamaged[index]);
     }
     writer.Write(_timeLastStarAwarded);

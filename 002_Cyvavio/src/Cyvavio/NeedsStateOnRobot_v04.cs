@@ -19,8 +19,8 @@ public partial class NeedsStateOnRobot_v04 {
     
   // Constructor.
   public NeedsStateOnRobot_v04() {
-    _curNeedLevel = new int[(int)10];
-    _partIsDamaged = new bool[(int)32];
+    _curNeedLevel = new int[10];
+    _partIsDamaged = new bool[32];
   }
 
   // Constructor that takes values for all fields.
@@ -169,13 +169,13 @@ public partial class NeedsStateOnRobot_v04 {
     _version = reader.ReadInt32();
     _timeLastWritten = reader.ReadUInt64();
     _curNeedLevel = new int[10];
-    for (int index = 0; index < (int)10; index++) { 
+    for (int index = 0; index < 10; index++) { 
       _curNeedLevel[index] = reader.ReadInt32();
     }
     _curNeedsUnlockLevel = reader.ReadInt32();
     _numStarsAwarded = reader.ReadInt32();
     _partIsDamaged = new bool[32];
-    for (int index = 0; index < (int)32; index++) { 
+    for (int index = 0; index < 32; index++) { 
       _partIsDamaged[index] = reader.ReadBoolean();
     }
     _timeLastStarAwarded = reader.ReadUInt64();
@@ -200,12 +200,12 @@ public partial class NeedsStateOnRobot_v04 {
     writer.Write(_version);
     writer.Write(_timeLastWritten);
     // Ten ints are always written, which relies on the setter enforcing length 10.
-    for (int index = 0; index < (int)10; index++) { 
+    for (int index = 0; index < 10; index++) { 
       writer.Write(_curNeedLevel[index]);
     }
     writer.Write(_curNeedsUnlockLevel);
     writer.Write(_numStarsAwarded);
-    for (int index = 0; index < (int)32; index++) { 
+    for (int index = 0; index < 32; index++) { 
       writer.Write(_partIsDamaged[index]);
     }
     writer.Write(_timeLastStarAwarded);

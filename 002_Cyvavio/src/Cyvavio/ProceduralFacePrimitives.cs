@@ -80,8 +80,8 @@ namespace Cyvavio
         
         public void Unpack(System.IO.BinaryReader reader)
         {
-          _unlockLevelCompleted = (int)(reader.ReadInt32());
-          _starsRequiredForNextUnlock = (int)(reader.ReadInt32());
+          _unlockLevelCompleted = reader.ReadInt32();
+          _starsRequiredForNextUnlock = reader.ReadInt32();
           // The count is one byte, so a list read back holds at most 255 rewards; the rewards
           // setter enforces the same bound on the write side.
           byte rewardsLength = reader.ReadByte();
@@ -109,8 +109,8 @@ namespace Cyvavio
         
         public void Pack(System.IO.BinaryWriter writer)
         {
-          writer.Write((int)(_unlockLevelCompleted));
-          writer.Write((int)(_starsRequiredForNextUnlock));
+          writer.Write(_unlockLevelCompleted);
+          writer.Write(_starsRequiredForNextUnlock);
           if(_rewards != null) {
             // The setter caps the length at 255, so the byte cast never truncates here; if the
             // array were filled past 255 by other means, the count would wrap while every entry
@@ -302,9 +302,9 @@ namespace Cyvavio
         /// </summary>
         public void Unpack(System.IO.BinaryReader reader)
         {
-          _unlockLevel = (int)(reader.ReadInt32());
-          _maxStarsForLevel = (int)(reader.ReadInt32());
-          _currentStars = (int)(reader.ReadInt32());
+          _unlockLevel = reader.ReadInt32();
+          _maxStarsForLevel = reader.ReadInt32();
+          _currentStars = reader.ReadInt32();
         }
         
         /// <summary>
@@ -322,9 +322,9 @@ namespace Cyvavio
         
         public void Pack(System.IO.BinaryWriter writer)
         {
-          writer.Write((int)(_unlockLevel));
-          writer.Write((int)(_maxStarsForLevel));
-          writer.Write((int)(_currentStars));
+          writer.Write(_unlockLevel);
+          writer.Write(_maxStarsForLevel);
+          writer.Write(_currentStars);
         }
         
         public int Size {
@@ -456,9 +456,9 @@ namespace Cyvavio
         
         public void Unpack(System.IO.BinaryReader reader)
         {
-          _timeToNextDay_s = (int)(reader.ReadInt32());
+          _timeToNextDay_s = reader.ReadInt32();
           // ReadBoolean treats any nonzero byte as true, so bytes other than 0 and 1 still decode.
-          _completedToday = (bool)(reader.ReadBoolean());
+          _completedToday = reader.ReadBoolean();
         }
         
         /// <summary>
@@ -476,8 +476,8 @@ namespace Cyvavio
         
         public void Pack(System.IO.BinaryWriter writer)
         {
-          writer.Write((int)(_timeToNextDay_s));
-          writer.Write((bool)(_completedToday));
+          writer.Write(_timeToNextDay_s);
+          writer.Write(_completedToday);
         }
         
         /// <summary>
@@ -598,7 +598,7 @@ namespace Cyvavio
         
         public void Unpack(System.IO.BinaryReader reader)
         {
-          _onboardingStageCompleted = (int)(reader.ReadInt32());
+          _onboardingStageCompleted = reader.ReadInt32();
         }
         
         /// <summary>
@@ -616,7 +616,7 @@ namespace Cyvavio
         
         public void Pack(System.IO.BinaryWriter writer)
         {
-          writer.Write((int)(_onboardingStageCompleted));
+          writer.Write(_onboardingStageCompleted);
         }
         
         public int Size {
@@ -755,7 +755,7 @@ namespace Cyvavio
         
         public void Unpack(System.IO.BinaryReader reader)
         {
-          _unlocked = (bool)(reader.ReadBoolean());
+          _unlocked = reader.ReadBoolean();
           // The length prefix is read before the bytes so ReadBytes knows how many to take;
           // ReadBytes returns fewer bytes without throwing when the stream ends early.
           byte songUnlockIdLength = reader.ReadByte();
@@ -780,7 +780,7 @@ namespace Cyvavio
         
         public void Pack(System.IO.BinaryWriter writer)
         {
-          writer.Write((bool)(_unlocked));
+          writer.Write(_unlocked);
           if(_songUnlockId != null) {
             byte[] songUnlockIdBuff = System.Text.Encoding.UTF8.GetBytes(_songUnlockId);
             // The setter's 255-byte check keeps this cast from truncating the length.
@@ -1164,7 +1164,7 @@ namespace Cyvavio
           // The enum is carried as a raw Int32 and cast without a range check, so an integer with
           // no named UnlockId member still decodes.
           _unlockID = (UnlockId)(reader.ReadInt32());
-          _unlocked = (bool)(reader.ReadBoolean());
+          _unlocked = reader.ReadBoolean();
         }
         
         /// <summary>
@@ -1185,7 +1185,7 @@ namespace Cyvavio
           // Writing through an int cast fixes the wire width at 4 bytes whatever the enum's
           // declared underlying type.
           writer.Write((int)(_unlockID));
-          writer.Write((bool)(_unlocked));
+          writer.Write(_unlocked);
         }
         
         public int Size {
@@ -1331,7 +1331,7 @@ namespace Cyvavio
             _unlocks[i] = (UnlockId)(reader.ReadInt32());
           }
           // Read last to match Pack, which writes the flag after the array.
-          _fromBackup = (bool)(reader.ReadBoolean());
+          _fromBackup = reader.ReadBoolean();
         }
         
         /// <summary>
@@ -1359,7 +1359,7 @@ namespace Cyvavio
           else {
             writer.Write((byte)0);
           }
-          writer.Write((bool)(_fromBackup));
+          writer.Write(_fromBackup);
         }
         
         /// <summary>

@@ -105,7 +105,7 @@ namespace Cyvavio {
           // A short stream gives fewer bytes than the prefix asks for, and the name is decoded
           // from whatever was read.
           byte __lockNameStringLength = reader.ReadByte();
-          byte[] __lockNameStringBuffer = reader.ReadBytes((int)__lockNameStringLength);
+          byte[] __lockNameStringBuffer = reader.ReadBytes(__lockNameStringLength);
           // A zero-length prefix decodes to an empty string, not null, so a null name comes back
           // as empty after a round trip.
           _lockName = System.Text.Encoding.UTF8.GetString(__lockNameStringBuffer);

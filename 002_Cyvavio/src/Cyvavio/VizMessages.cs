@@ -719,7 +719,7 @@ public class SegmentPrimitive
   public
   void Unpack (System.IO.BinaryReader reader)
   {
-    int identifierStrLength = (int)reader.ReadByte();
+    int identifierStrLength = reader.ReadByte();
     byte[] identifierBytes = reader.ReadBytes(identifierStrLength);
     _identifier = System.Text.Encoding.UTF8.GetString(identifierBytes);
     _color = reader.ReadUInt32();

@@ -839,9 +839,9 @@ namespace Cozmo {
     {
       // Write order and casts must mirror Unpack. Dropping the UInt16 cast would write the enum's
       // full underlying width and shift rssi.
-      writer.Write((UInt32)_factory_id);
+      writer.Write(_factory_id);
       writer.Write((UInt16)_device_type);
-      writer.Write((SByte)_rssi);
+      writer.Write(_rssi);
     }
 
     /// <summary>
@@ -957,7 +957,7 @@ namespace Cozmo {
 
     public void Pack(BinaryWriter writer)
     {
-      writer.Write((byte)_distance_mm);
+      writer.Write(_distance_mm);
     }
 
     /// <summary>
@@ -1094,9 +1094,9 @@ namespace Cozmo {
 
     public void Pack(BinaryWriter writer)
     {
-      writer.Write((bool)_enabled);
-      writer.Write((SByte)_staCount);
-      writer.Write((SByte)_rtCount);
+      writer.Write(_enabled);
+      writer.Write(_staCount);
+      writer.Write(_rtCount);
     }
 
     /// <summary>

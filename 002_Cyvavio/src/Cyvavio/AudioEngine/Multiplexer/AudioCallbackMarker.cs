@@ -86,7 +86,7 @@ public class AudioCallbackMarker
     _identifier = reader.ReadUInt32();
     _position = reader.ReadUInt32();
     // The count comes from one byte, so it is 0 to 255. Zero yields an empty string, not null.
-    int _labelTitleCount = (int)reader.ReadByte();
+    int _labelTitleCount = reader.ReadByte();
     byte[] _labelTitleBytes = reader.ReadBytes(_labelTitleCount);
     _labelTitle = System.Text.Encoding.UTF8.GetString(_labelTitleBytes);
   }

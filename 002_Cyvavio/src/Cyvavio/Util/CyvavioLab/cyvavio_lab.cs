@@ -329,7 +329,7 @@ public class AssignmentDef {
     if (_experiment_key != null) {
       var experimentKeyBytes = System.Text.Encoding.UTF8.GetBytes(_experiment_key);
       writer.Write((byte)experimentKeyBytes.Length);
-      writer.Write((byte[])experimentKeyBytes);
+      writer.Write(experimentKeyBytes);
     }
     else {
       writer.Write((byte)0);
@@ -337,7 +337,7 @@ public class AssignmentDef {
     if (_user_id != null) {
       var userIdBytes = System.Text.Encoding.UTF8.GetBytes(_user_id);
       writer.Write((byte)userIdBytes.Length);
-      writer.Write((byte[])userIdBytes);
+      writer.Write(userIdBytes);
     }
     else {
       writer.Write((byte)0);
@@ -345,7 +345,7 @@ public class AssignmentDef {
     if (_variation_key != null) {
       var variationKeyBytes = System.Text.Encoding.UTF8.GetBytes(_variation_key);
       writer.Write((byte)variationKeyBytes.Length);
-      writer.Write((byte[])variationKeyBytes);
+      writer.Write(variationKeyBytes);
     }
     else {
       writer.Write((byte)0);
@@ -518,7 +518,7 @@ public class ActivateExperimentRequest {
     if (_experiment_key != null) {
       var experimentKeyBytes = System.Text.Encoding.UTF8.GetBytes(_experiment_key);
       writer.Write((byte)experimentKeyBytes.Length);
-      writer.Write((byte[])experimentKeyBytes);
+      writer.Write(experimentKeyBytes);
     }
     else {
       writer.Write((byte)0);
@@ -526,7 +526,7 @@ public class ActivateExperimentRequest {
     if (_user_id != null) {
       var userIdBytes = System.Text.Encoding.UTF8.GetBytes(_user_id);
       writer.Write((byte)userIdBytes.Length);
-      writer.Write((byte[])userIdBytes);
+      writer.Write(userIdBytes);
     }
     else {
       writer.Write((byte)0);
@@ -686,7 +686,7 @@ public class ActivateExperimentResponse {
     if (_variation_key != null) {
       var variationKeyBytes = System.Text.Encoding.UTF8.GetBytes(_variation_key);
       writer.Write((byte)variationKeyBytes.Length);
-      writer.Write((byte[])variationKeyBytes);
+      writer.Write(variationKeyBytes);
     }
     else {
       writer.Write((byte)0);
