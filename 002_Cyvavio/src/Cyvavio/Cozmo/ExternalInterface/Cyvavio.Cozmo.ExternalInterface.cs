@@ -573,7 +573,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       smileAmount = new Cyvavio.Vision.SmileAmount();
       gaze = new Cyvavio.Vision.Gaze();
       blinkAmount = new Cyvavio.Vision.BlinkAmount();
-      expressionValues = new byte[5];
+      expressionValues = new byte[(int)Cyvavio.Vision.FacialExpression.Count];
     }
     public RobotObservedFace(int faceID, uint timestamp, PoseStruct3d pose, CladRect img_rect, string name, Cyvavio.Vision.FacialExpression expression, Cyvavio.Vision.SmileAmount smileAmount, Cyvavio.Vision.Gaze gaze, Cyvavio.Vision.BlinkAmount blinkAmount, byte[] expressionValues, CladPoint2d[] leftEye, CladPoint2d[] rightEye, CladPoint2d[] nose, CladPoint2d[] mouth) {
       this.faceID = faceID;
@@ -726,7 +726,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
         // Both null and a wrong length throw ArgumentException, here not ArgumentNullException,
         // with the required length of 5.
         if (null == value) throw new System.ArgumentException("expressionValues fixed-length array is null. Must have a length of (int)Cyvavio.Vision.FacialExpression.Count.", "value");
-        if (value.Length != 5) throw new System.ArgumentException("expressionValues fixed-length array is the wrong size. Must have a length of (int)Cyvavio.Vision.FacialExpression.Count.", "value");
+        if (value.Length != (int)Cyvavio.Vision.FacialExpression.Count) throw new System.ArgumentException("expressionValues fixed-length array is the wrong size. Must have a length of (int)Cyvavio.Vision.FacialExpression.Count.", "value");
         _expressionValues = value;
       }
     }
@@ -824,8 +824,8 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       _blinkAmount = new Cyvavio.Vision.BlinkAmount(reader);
       // expressionValues has no length prefix on the wire. Exactly 5 bytes are always read here
       // and always written by Pack, matching the setter's fixed length of 5.
-      _expressionValues = new byte[5];
-      for (int i = 0; i < 5; i++) { 
+      _expressionValues = new byte[(int)Cyvavio.Vision.FacialExpression.Count];
+      for (int i = 0; i < (int)Cyvavio.Vision.FacialExpression.Count; i++) { 
         _expressionValues[i] = reader.ReadByte();
       }
       // Each point array is a one-byte count followed by that many points. An empty or absent
@@ -886,7 +886,7 @@ namespace Cyvavio.Cozmo.ExternalInterface {
       this._blinkAmount.Pack(writer);
       // The loop indexes exactly 5 entries. The setter guarantees the array is never null and
       // always has length 5 whenever it is assigned through the property.
-      for (int i = 0; i < 5; i++) { 
+      for (int i = 0; i < (int)Cyvavio.Vision.FacialExpression.Count; i++) { 
           writer.Write(this._expressionValues[i]);
       }
       // A null point array packs as count 0, the same as an empty one. After unpacking it is an
