@@ -9,7 +9,7 @@ private ExecutableBehaviorType _behaviorType;
 /// <summary>
 /// -1 is the default run count.
 /// </summary>
-private Int32 _numRuns = ((Int32)(-1));
+private Int32 _numRuns = -1;
 public ExecuteBehaviorByExecutableType() {
 }
 public ExecuteBehaviorByExecutableType(ExecutableBehaviorType behaviorType, Int32 numRuns) {
@@ -54,7 +54,7 @@ public void Pack(BinaryWriter writer) {
   // Casting to Byte keeps only the low eight bits, so a behaviour type value above 255 would not
   // survive a round trip.
   writer.Write((Byte)_behaviorType);
-  writer.Write((Int32)_numRuns);
+  writer.Write(_numRuns);
 }
 /// <summary>
 /// Fixed at 5 bytes: 1 for the type plus 4 for numRuns. Update this if a field is added.
@@ -96,10 +96,10 @@ public bool Equals(ExecuteBehaviorByExecutableType p) {
 public override int GetHashCode() {
   unchecked {
     // Example: type 2 and numRuns -1 give (17*23+2)*23-1 = 9038.
-    int h264 = 17;
-    h264 = h264 * 23 + _behaviorType.GetHashCode();
-    h264 = h264 * 23 + _numRuns.GetHashCode();
-    return h264;
+    int hash = 17;
+    hash = hash * 23 + _behaviorType.GetHashCode();
+    hash = hash * 23 + _numRuns.GetHashCode();
+    return hash;
   }
 }
 } // end of class ExecuteBehaviorByExecutableType
