@@ -42,7 +42,7 @@ public class CozmoCommandBlock {
       // The scale argument is a percentage capped at 10000; for example 250 becomes a scale of
       // 2.5, and a negative value becomes 0.
       int newScale = CodeLabCSharpUtil.GetIntFromArgs(args[0], _Queue);
-      CodeLabCSharpUtil._DrawTextScale = CodeLabCSharpUtil.ClampPercentageInput((float)newScale, 10000) * 0.01f;
+      CodeLabCSharpUtil._DrawTextScale = CodeLabCSharpUtil.ClampPercentageInput(newScale, 10000) * 0.01f;
       if (callback != null) {
         callback();
       }
